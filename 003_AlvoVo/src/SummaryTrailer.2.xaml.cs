@@ -1,0 +1,22 @@
+using DeviceLib;
+using System.Net.Http;
+using System.Text.Json;
+using System.Text.Json.Serialization;
+using static DeviceLib.Devices_Check;
+namespace AlvoVo
+{
+    [XamlFilePath("SummaryTrailer.xaml")]
+    public partial class SummaryTrailer : ContentPage
+    {
+        private sealed partial class pk
+        {
+            /// <summary>
+            /// Parameterless constructor with an empty body, so every field keeps its default
+            /// value.
+            /// </summary>
+            public pk()
+            {
+            }
+        }
+    }
+}
