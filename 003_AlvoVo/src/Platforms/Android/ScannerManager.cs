@@ -1,0 +1,48 @@
+using Android.Content;
+using Android.Device;
+using AlvoVo.Services;
+
+namespace AlvoVo.Platforms.Android
+{
+    /// <summary>
+    /// The Urovo scanner: drives the scan engine and passes on the barcode of each scan broadcast.
+    /// </summary>
+    public class ScannerManager : BroadcastReceiver, IMAUIScannerManager
+    {
+        readonly ScanManager scanManager = new ScanManager();
+        readonly List<string> actions = new List<string>();
+
+        public event EventHandler<string> BroadcastReceived;
+
+        public void RegisterBroadcastReceiver(string action)
+        {
+            // Pages register on every appearance; one registration per action is enough.
+            if (actions.Contains(action))
+            {
+                return;
+            }
+            actions.Add(action);
+            global::Android.App.Application.Context.RegisterReceiver(this, new IntentFilter(action));
+        }
+
+        public void OpenScanner()
+        {
+            scanManager.OpenScanner();
+        }
+
+        public void StartDecode()
+        {
+            scanManager.StartDecode();
+        }
+
+        public void StopDecode()
+        {
+            scanManager.StopDecode();
+        }
+
+        public override void OnReceive(Context context, Intent intent)
+        {
+            BroadcastReceived?.Invoke(this, intent.GetStringExtra(ScanManager.BarcodeStringTag));
+        }
+    }
+}

@@ -1,0 +1,136 @@
+// Stand-in for the Android platform under MAUI: the UI thread (a queue that the driver pumps),
+// the window, the handlers and the dialogs, with public MAUI API only.
+using System.Collections.Concurrent;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Maui.Controls.Internals;
+using Microsoft.Maui.Dispatching;
+using Microsoft.Maui.Handlers;
+using Microsoft.Maui.Platform;
+
+namespace Headless;
+
+public sealed class HeadlessApp : SynchronizationContext, IDispatcher, IDispatcherProvider
+{
+    readonly BlockingCollection<Action> _queue = new();
+    Thread _ui = Thread.CurrentThread;
+    int _running;                                                   // async void methods still running
+    public Window Window { get; private set; } = null!;
+    public List<string> Dialogs { get; } = new();
+    public Queue<string> Answers { get; } = new();                  // the user's answers to the next dialogs
+    public Page CurrentPage => Top(Window.Navigation.ModalStack.LastOrDefault() ?? Window.Page!);
+    static Page Top(Page p) => p is IPageContainer<Page> c && c.CurrentPage != null ? Top(c.CurrentPage) : p;
+
+    /// What MauiApplication + MauiAppCompatActivity do on Android: make the window, give it a handler, create and activate it.
+    public static HeadlessApp Start(MauiApp mauiApp)
+    {
+        var ui = mauiApp.Services.GetRequiredService<HeadlessApp>();
+        ui.Run(() =>
+        {
+            var context = new MauiContext(mauiApp.Services.CreateScope().ServiceProvider);
+            ui.Window = (Window)mauiApp.Services.GetRequiredService<IApplication>().CreateWindow(new ActivationState(context));
+            ui.Window.ToHandler(context);
+            ((IWindow)ui.Window).Created();
+            ((IWindow)ui.Window).Activated();
+        });
+        return ui;
+    }
+
+    /// Runs action on this thread as the UI thread, then runs queued UI work until `until` holds
+    /// (default: nothing queued and no async void method running).
+    public void Run(Action? action = null, Func<bool>? until = null, int timeoutMs = 10000)
+    {
+        var previous = Current;
+        SetSynchronizationContext(this);
+        _ui = Thread.CurrentThread;
+        try
+        {
+            action?.Invoke();
+            var end = Environment.TickCount64 + timeoutMs;
+            while (!(until?.Invoke() ?? (_queue.Count == 0 && Volatile.Read(ref _running) == 0)))
+                if (_queue.TryTake(out var work, 20)) work();
+                else if (Environment.TickCount64 > end) throw new TimeoutException("UI still busy after " + timeoutMs + " ms");
+        }
+        finally { SetSynchronizationContext(previous); }
+    }
+
+    // A dialog takes the next queued answer; with none it takes its cancel (or its only) button.
+    internal bool Alert(AlertArguments a)
+    {
+        Dialogs.Add($"alert [{a.Title}] {a.Message} ({a.Accept}{(a.Cancel == null ? "" : "/" + a.Cancel)})");
+        if (!Answers.TryDequeue(out var answer)) return a.Cancel == null;
+        return string.Equals(answer, a.Accept, StringComparison.OrdinalIgnoreCase);
+    }
+    internal string? Sheet(ActionSheetArguments a)
+    {
+        Dialogs.Add($"sheet [{a.Title}] {string.Join(" | ", a.Buttons.Where(b => b != null))}");
+        return Answers.TryDequeue(out var answer) ? answer : a.Cancel;
+    }
+    internal string? Prompt(PromptArguments a)
+    {
+        Dialogs.Add($"prompt [{a.Title}] {a.Message}");
+        return Answers.TryDequeue(out var answer) ? answer : null;
+    }
+
+    public IDispatcher GetForCurrentThread() => this;
+    public bool IsDispatchRequired => Thread.CurrentThread != _ui;
+    public bool Dispatch(Action action) { _queue.Add(action); return true; }
+    public bool DispatchDelayed(TimeSpan delay, Action action) { Task.Delay(delay).ContinueWith(_ => _queue.Add(action)); return true; }
+    public IDispatcherTimer CreateTimer() => new Timer(this);
+    public override void Post(SendOrPostCallback d, object? state) => _queue.Add(() => d(state));
+    public override void Send(SendOrPostCallback d, object? state) { if (IsDispatchRequired) throw new NotSupportedException(); d(state); }
+    public override void OperationStarted() => Interlocked.Increment(ref _running);
+    public override void OperationCompleted() => Interlocked.Decrement(ref _running);
+
+    /// Timers that have been started and not yet fired or stopped; the driver may fire them early.
+    public List<Timer> Timers { get; } = new();
+
+    public sealed class Timer(HeadlessApp ui) : IDispatcherTimer
+    {
+        System.Threading.Timer? _timer;
+        public TimeSpan Interval { get; set; }
+        public bool IsRepeating { get; set; } = true;
+        public bool IsRunning { get; private set; }
+        public event EventHandler? Tick;
+        public void Start() { if (IsRunning) return; IsRunning = true; ui.Timers.Add(this); _timer = new(_ => ui.Dispatch(Fire), null, Interval, IsRepeating ? Interval : Timeout.InfiniteTimeSpan); }
+        public void Stop() { IsRunning = false; ui.Timers.Remove(this); _timer?.Dispose(); }
+        public void Fire() { if (!IsRunning) return; if (!IsRepeating) Stop(); Tick?.Invoke(this, EventArgs.Empty); }
+    }
+}
+
+// The net10.0 handlers throw NotImplementedException when asked for a platform view; these hand out a dummy one.
+public class WindowStub : WindowHandler
+{
+    public WindowStub() : base(new PropertyMapper<IWindow, IWindowHandler>(Mapper) { ["Content"] = (h, w) => w.Content?.ToHandler(h.MauiContext!) }) { }
+    protected override object CreatePlatformElement() => new();
+}
+public class PageStub : PageHandler { protected override object CreatePlatformView() => new(); }
+public class NavigationStub : NavigationViewHandler
+{
+    public NavigationStub() : base(Mapper, new CommandMapper<IStackNavigationView, INavigationViewHandler>(CommandMapper)
+    {
+        ["RequestNavigation"] = (h, view, request) =>
+        {
+            var stack = ((NavigationRequest)request!).NavigationStack;
+            foreach (var page in stack) page.ToHandler(h.MauiContext!);
+            view.NavigationFinished(stack);                        // completes PushAsync/PopAsync; fires Appearing, NavigatedTo
+        }
+    }) { }
+    protected override object CreatePlatformView() => new();
+}
+
+public static class HeadlessExtensions
+{
+    public static MauiAppBuilder UseHeadless(this MauiAppBuilder builder, string manufacturer)
+    {
+        var ui = new HeadlessApp();
+        DispatcherProvider.SetCurrent(ui);
+        builder.Services.AddSingleton(ui);
+        builder.Services.AddSingleton<IDispatcherProvider>(ui);  // BindableObject.Dispatcher, Device.*, MainThread.*
+        builder.ConfigureMauiHandlers(h => h.AddHandler<Window, WindowStub>().AddHandler<Page, PageStub>().AddHandler<NavigationPage, NavigationStub>());
+        // MAUI 10's AlertManager looks these keyed delegates up when the window's page gets a handler.
+        builder.Services.AddKeyedSingleton<Func<Page, AlertArguments, Task<bool>>>("Microsoft.Maui.Controls.DisplayAlert", (_, _) => (page, a) => Task.FromResult(ui.Alert(a)));
+        builder.Services.AddKeyedSingleton<Func<Page, ActionSheetArguments, Task<string?>>>("Microsoft.Maui.Controls.DisplayActionSheet", (_, _) => (page, a) => Task.FromResult(ui.Sheet(a)));
+        builder.Services.AddKeyedSingleton<Func<Page, PromptArguments, Task<string?>>>("Microsoft.Maui.Controls.DisplayPrompt", (_, _) => (page, a) => Task.FromResult(ui.Prompt(a)));
+        return builder.UseHeadlessEssentials(manufacturer);
+    }
+}

@@ -1,0 +1,37 @@
+using Headless;
+using Microsoft.AspNetCore.Builder;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace AlvoVo.Tests;
+
+/// <summary>
+/// One user's session: the REST backend replacement on a free local port with its seed data, and the
+/// app started through the host from its login page.
+/// </summary>
+public sealed class AppSession : IDisposable
+{
+    public WebApplication Server { get; }
+    public string Url { get; }
+    public Driver App { get; }
+
+    public AppSession(string manufacturer = "TalvaVel")
+    {
+        Server = global::Server.ServerHost.Create(new[] { "--urls", "http://127.0.0.1:0" });
+        Server.StartAsync().GetAwaiter().GetResult();
+        Url = Server.Urls.First();
+        App = Driver.Start(manufacturer);
+    }
+
+    public string Do(string command) => App.Do(command);
+
+    /// <summary>Logs in as a seed user: the password field's enter key submits the form.</summary>
+    public string LogIn(string user = "alice", string password = "Alice123")
+    {
+        Do("type server " + Url);
+        Do("type username " + user);
+        return Do("type password " + password);
+    }
+
+    public void Dispose() => Server.StopAsync().GetAwaiter().GetResult();
+}
