@@ -1,4 +1,3 @@
-using AlvoVo.Barcode;
 using AlvoVo.Interfaces;
 using AlvoVo.Models;
 using AlvoVo.RestApi;
@@ -37,12 +36,12 @@ public partial class AddArticle : ContentPage, BarcodeScanningDeviceListener
     {
         // Pushes a new list page instead of popping, so each use of back adds another page to the
         // navigation stack.
-        await Navigation.PushAsync(new LoadingJobArticlesList());
+        await Navigation.PushAsync(new Views.LoadingArticleListEditPage());
     }
 
     async void backButtonClicked(object sender, EventArgs args)
     {
-        await Navigation.PushAsync(new LoadingJobArticlesList());
+        await Navigation.PushAsync(new Views.LoadingArticleListEditPage());
     }
 
     //Submit Article Details
@@ -145,8 +144,8 @@ public partial class AddArticle : ContentPage, BarcodeScanningDeviceListener
 
                 //Hashtable to attach in jobref to existing manifest
                 Hashtable obj = new Hashtable();
-                // The attach request takes an array of connote numbers, even though only one
-                // consignment is attached per scan.
+                // The older request form; the attach call below goes by doc numbers, one
+                // consignment per scan.
                 string[] articleList = new string[1];
 
 
@@ -164,7 +163,7 @@ public partial class AddArticle : ContentPage, BarcodeScanningDeviceListener
                         //Attach article to manifest after conformation
                         try
                         {
-                            await new V6Api().ManifestConsignments(row);
+                            await new V6Api().ManifestConsignments(App._manifestInfo.docNo, articleCon.Jobid.Value);
                             // The job is reloaded after attaching, so the new consignment's
                             // articles exist before ArticleScanned looks for the barcode.
                             App._loadingOrUnloadingJob = await new V6Api().GetLoadingJobData(App._manifestInfo.manNo, App._manifestInfo.docNo);
@@ -448,7 +447,7 @@ public partial class AddArticle : ContentPage, BarcodeScanningDeviceListener
         {
             // The fetched depot is never used. If the lookup fails, it still aborts the store
             // before anything is written.
-            Depot depot = await new V6Api().GetDepot(App.depotCode);
+            Oxvdepor depot = await new V6Api().GetDepot(App.depotCode);
             var artAddTracking = new V6Api().AddArticlesLoaded(new ArticleTracking(App._loadingOrUnloadingJob, null, barcode, App.UserId, "", App.Rego));
             var artdepot = new V6Api().RemoveDepotArticlesLoaded(new DepotArticle(App.depotCode, App.Rego, null, App._loadingOrUnloadingJob, barcode, App.UserName, App.bay));
             await Task.WhenAll(artAddTracking, artdepot);

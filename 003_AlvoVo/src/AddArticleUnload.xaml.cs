@@ -16,11 +16,11 @@ public partial class AddArticleUnload : ContentPage, BarcodeScanningDeviceListen
 
     private async void backButton(object sender, EventArgs args)
     {
-        await Navigation.PushAsync(new UnLoadingJobArticlesList());
+        await Navigation.PushAsync(new Views.UnloadingArticleListEditPage());
     }
     private async void backButtonClicked(object sender, EventArgs args)
     {
-        await Navigation.PushAsync(new UnLoadingJobArticlesList());
+        await Navigation.PushAsync(new Views.UnloadingArticleListEditPage());
     }
 
     /// <summary>

@@ -36,14 +36,14 @@ namespace AlvoVo
 
         async void backButton(object sender, EventArgs args)
         {
-            // Going back pushes a new EquipmentDisplay instead of popping, so a new instance is
+            // Going back pushes a new equipment page instead of popping, so a new instance is
             // built each time.
-            await Navigation.PushAsync(new EquipmentDisplay());
+            await Navigation.PushAsync(new Views.LoadingEquipmentEditPage());
         }
 
         async void backButtonClicked(object sender, EventArgs args)
         {
-            await Navigation.PushAsync(new EquipmentDisplay());
+            await Navigation.PushAsync(new Views.LoadingEquipmentEditPage());
         }
 
         public async void Loading()

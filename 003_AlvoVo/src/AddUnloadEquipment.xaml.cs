@@ -50,7 +50,7 @@ public partial class AddUnloadEquipment : ContentPage
                 App._UnloadingJob, 1, equipment_barcode, 
                 getEquipmentTrans.EquipmentName, 
                 getEquipmentTrans.QuantityLoaded, 
-                UserName: App.UserName, QuantityUnloaded: getEquipmentTrans.QuantityUnloaded);
+                null, App.UserName, getEquipmentTrans.QuantityUnloaded, null, App.UserName);
 
             V6Api api = new V6Api();
 

@@ -103,7 +103,7 @@ public partial class ArticleDetails : ContentPage, BarcodeScanningDeviceListener
         await DisplayAlert("", "Item moved successfully", "OK");
         // Cleared after a move so the next item starts with no bay chosen.
         App.bay = null;
-        await Navigation.PushAsync(new DepotArticles());
+        await Navigation.PushAsync(new Views.DepotArticleSearchPage());
 
     }
     public async void changeClicked(object sender, EventArgs e)
@@ -112,10 +112,10 @@ public partial class ArticleDetails : ContentPage, BarcodeScanningDeviceListener
     }
     private async void backButton(object sender, EventArgs args)
     {
-        await Navigation.PushAsync(new DepotArticles());
+        await Navigation.PushAsync(new Views.DepotArticleSearchPage());
     }
     private async void backButtonClicked(object sender, EventArgs args)
     {
-        await Navigation.PushAsync(new DepotArticles());
+        await Navigation.PushAsync(new Views.DepotArticleSearchPage());
     }
 }

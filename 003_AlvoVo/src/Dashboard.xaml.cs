@@ -3,13 +3,14 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using AlvoVo.RestApi;
 using AlvoVo.Models;
+using AlvoVo.Interfaces;
 
 namespace AlvoVo
 {
     public partial class Dashboard : ContentPage
     {
         /// <summary>
-        /// Filled only by Issues before CustomerIssues opens; the static helpers below read it and
+        /// Filled only by Issues before the customer issue page opens; the static helpers below read it and
         /// throw if it is still null.
         /// </summary>
         public static JArray issueTypeList; 
@@ -34,11 +35,11 @@ namespace AlvoVo
         {
             // The device log is checked first so a session already ended elsewhere (KilledBy set)
             // skips the logout updates but still returns to the login page.
-            LogTable deviceLog = await new V6Api().GetDeviceLog(ImeiService.GetDeviceId(), App.UserId, App.depotCode, App.Authtoken);
+            LogTable deviceLog = await new V6Api().GetDeviceLog(DeviceService.GetDeviceId(), App.UserId, App.depotCode, App.Authtoken);
             if (deviceLog != null && deviceLog.KilledBy == null)
             {
                 Igxxusere user = new Igxxusere(App.UserId, App.password, 0);
-                LogTable logTable = new LogTable(ImeiService.GetDeviceId(), App.UserId, App.depotCode, App.Authtoken);
+                LogTable logTable = new LogTable(DeviceService.GetDeviceId(), App.UserId, App.depotCode, App.Authtoken);
                 var task1 = new V6Api().UpdateLastLogin(user);
                 var task2 = new V6Api().UpdateLogTable(logTable);
                 // Both updates run together; if either faults, the await throws and the user stays
@@ -50,12 +51,12 @@ namespace AlvoVo
 
         async void Loading(object sender, EventArgs args)
         {
-            await Navigation.PushAsync(new LoadingStartPg());
+            await Navigation.PushAsync(new Views.LoadingRoutePage());
         }
 
         async void Unloading(object sender, EventArgs args)
         {
-            await Navigation.PushAsync(new UnloadingStartPg());
+            await Navigation.PushAsync(new Views.UnloadingRoutePage());
         }
 
         async void Enquiry(object sender, EventArgs args)
@@ -71,7 +72,7 @@ namespace AlvoVo
                 // from there.
                 App._currentActivities = await new V6Api().GetCurrentActivities(App.depotCode);
 
-                await Navigation.PushAsync(new Activities());
+                await Navigation.PushAsync(new Views.ActivityListPage());
             }
             catch (Exception ex)
             {
@@ -143,7 +144,7 @@ namespace AlvoVo
         {
             // Failures here are not caught, unlike Activities and Depot.
             issueTypeList = await new V6Api().GetIssueTypeList();
-            await Navigation.PushAsync(new CustomerIssues());
+            await Navigation.PushAsync(new Views.CustomerIssuePage());
         }
 
         async void Settings(object sender, EventArgs args)
@@ -153,7 +154,7 @@ namespace AlvoVo
 
         async void About(object sender, EventArgs args)
         {
-            await Navigation.PushAsync(new About());
+            await Navigation.PushAsync(new Views.AboutPage());
         }
 
         /// <summary>

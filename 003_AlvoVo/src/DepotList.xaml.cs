@@ -51,13 +51,13 @@ public partial class DepotList : ContentPage
     {
         // The name label and the arrow button in each row share one handler, so either tap opens
         // the same detail page.
-        await Navigation.PushAsync(new DepotStockStartPg());
+        await Navigation.PushAsync(new Views.DepotConsignmentSearchPage());
     }
 
     // Aricles button clicked - navigate to next page to see the details of corresponding articles
     public async void ArticlesClicked(object sender, EventArgs e)
     {
-        await Navigation.PushAsync(new DepotArticles());
+        await Navigation.PushAsync(new Views.DepotArticleSearchPage());
     }
 
     // Unregistered Articles button clicked - navigate to next page to see the details of corresponding Unregistered articles
@@ -69,18 +69,18 @@ public partial class DepotList : ContentPage
     // Lost Articles button clicked - navigate to next page to see the details of corresponding Missing articles
     public async void LostClicked(object sender, EventArgs e)
     {
-        await Navigation.PushAsync(new MissingItems());
+        await Navigation.PushAsync(new Views.DepotMissingItemSearchPage());
     }
 
     // Found Articles button clicked - navigate to next page to see the details of corresponding Found articles
     public async void FoundClicked(object sender, EventArgs e)
     {
-        await Navigation.PushAsync(new FoundItems());
+        await Navigation.PushAsync(new Views.DepotFoundItemSearchPage());
     }
 
     // Equipments button clicked - navigate to next page to see the details of corresponding equipments
     public async void EquipmentsClicked(object sender, EventArgs e)
     {
-        await Navigation.PushAsync(new DepotEquipments());
+        await Navigation.PushAsync(new Views.DepotEquipmentListPage());
     }
 }

@@ -65,10 +65,8 @@ public partial class FloorScanStartPg : ContentPage, BarcodeScanningDeviceListen
 					item.ItemWt = volResponse.ItemWt;
 					item.ItemVol = volResponse.ItemVol;
 				}
-				// This call gets the raw barcode, while the article lookups get the
-				// newline-stripped code.
-				Oxcconne conDetails = await new V6Api().GetConDetails(barcode);
-				await Navigation.PushAsync(new FloorScanConsignment(responseList, barcode, conDetails));
+				Oxcconne conDetails = await new V6Api().GetConDetails(scannedCode);
+				await Navigation.PushAsync(new Views.EnquiryConsignmentViewPage(responseList, scannedCode, conDetails));
 			}
 			else
 			{
@@ -98,7 +96,7 @@ public partial class FloorScanStartPg : ContentPage, BarcodeScanningDeviceListen
 					Floorscanitem fPostReq = new Floorscanitem(null, resposne.Articleid, 1, resposne.ConDocNo == null ? null : (int)resposne.ConDocNo);
 					await new V6Api().StoreFloorScan(fPostReq);
 
-					await Navigation.PushAsync(new FloorScan(scannedCode, resposne, conDetails, volResponse));
+					await Navigation.PushAsync(new Views.EnquiryArticleViewPage(scannedCode, resposne, conDetails, volResponse));
 				}
 			}
 			activityIndicator.IsRunning = false;

@@ -1,12 +1,9 @@
-using DeviceLib;
-using DeviceLib.service;
 using Microsoft.Maui.Dispatching;
 using Newtonsoft.Json;
 using System.Collections;
 using Newtonsoft.Json.Linq;
 using System.Diagnostics;
 using System.Net;
-using CommunityToolkit.Maui.Behaviors;
 using Microsoft.AppCenter.Analytics;
 using System.Data;
 using System.Net.Http.Json;
@@ -254,7 +251,7 @@ public partial class LoadingJobWorkstation : ContentPage, BarcodeScanningDeviceL
             activityIndicator.IsRunning = false;
             return;
         }
-        await Navigation.PushAsync(new LoadingJobArticlesList());
+        await Navigation.PushAsync(new Views.LoadingArticleListEditPage());
     }
     /// <summary>
     /// Only prompts the user; the actual switch happens when a trailer barcode is scanned and
@@ -273,7 +270,7 @@ public partial class LoadingJobWorkstation : ContentPage, BarcodeScanningDeviceL
     }
     private async void onViewEqipmentsClicked(object sender, EventArgs args)
     {
-        await Navigation.PushAsync(new EquipmentDisplay());
+        await Navigation.PushAsync(new Views.LoadingEquipmentEditPage());
     }
 
   
@@ -613,14 +610,14 @@ public partial class LoadingJobWorkstation : ContentPage, BarcodeScanningDeviceL
 
                 if (articleCon != null)
                 {
-                    // Serialised as {"manifestNo": ..., "connoteNos": [jobref]}, which attaches
-                    // the item's consignment to this manifest before the job is reloaded.
+                    // The item's consignment is attached to this manifest (by doc numbers, as the
+                    // server takes it) before the job is reloaded.
                     Hashtable table = new Hashtable();
                     string[] conNos = { articleCon.Jobref };
                     table.Add("manifestNo", App._manifestInfo.manNo);
                     table.Add("connoteNos", conNos);
                     string jsonString = JsonConvert.SerializeObject(table);
-                    await new V6Api().ManifestConsignments(jsonString);
+                    await new V6Api().ManifestConsignments(App._manifestInfo.docNo, articleCon.Jobid.Value);
                     // The job is reloaded so the attached consignment's items exist locally;
                     // ArticleScanned depends on that reload.
                     App._loadingOrUnloadingJob = await new V6Api().GetLoadingJobData(App._manifestInfo.manNo, App._manifestInfo.docNo);
@@ -941,11 +938,11 @@ public partial class LoadingJobWorkstation : ContentPage, BarcodeScanningDeviceL
         // otherwise the manifest list is shown.
         if (App._manifestInfo.CurrentActivities != null && App._manifestInfo.CurrentActivities.Value)
         {
-            await Navigation.PushAsync(new Activities());
+            await Navigation.PushAsync(new Views.ActivityListPage());
         }
         else
         {
-            await Navigation.PushAsync(new ManifestList());
+            await Navigation.PushAsync(new Views.LoadingManifestListPage());
         }
 
     }
@@ -954,11 +951,11 @@ public partial class LoadingJobWorkstation : ContentPage, BarcodeScanningDeviceL
 
         if (App._manifestInfo.CurrentActivities != null && App._manifestInfo.CurrentActivities.Value)
         {
-            await Navigation.PushAsync(new Activities());
+            await Navigation.PushAsync(new Views.ActivityListPage());
         }
         else
         {
-            await Navigation.PushAsync(new ManifestList());
+            await Navigation.PushAsync(new Views.LoadingManifestListPage());
         }
     }
     private async void closeButton(object sender, EventArgs args)

@@ -1,6 +1,7 @@
 using AlvoVo.RestApi;
 using AlvoVo.Models;
 using AlvoVo.Utils;
+using AlvoVo.Interfaces;
 using Microsoft.AppCenter.Analytics;
 using Microsoft.Maui.Devices;
 using Newtonsoft.Json;
@@ -59,11 +60,11 @@ public partial class LoginPage : ContentPage
         if (Tools.isEmpty(Tools.getAppString("showExpireMessage")) && Tools.getAppBool("showExpireMessage"))
         {
             V6Api v6Api = new V6Api();
-            LogTable logTable = await v6Api.GetDeviceLog(ImeiService.GetDeviceId(), App.UserId, App.depotCode, App.Authtoken);
+            LogTable logTable = await v6Api.GetDeviceLog(DeviceService.GetDeviceId(), App.UserId, App.depotCode, App.Authtoken);
             if (logTable != null && logTable.KilledBy == null)
             {
                 var igxxusere = new Igxxusere(App.UserId, App.password, 0);
-                var logTableobj = new LogTable(ImeiService.GetDeviceId(), App.UserId, App.depotCode, App.Authtoken);
+                var logTableobj = new LogTable(DeviceService.GetDeviceId(), App.UserId, App.depotCode, App.Authtoken);
                 // Both server updates run in parallel, and the alert waits for both to finish.
                 var task1 = v6Api.UpdateLastLogin(igxxusere);
                 var task2 = new V6Api().UpdateLogTable(logTableobj);
@@ -174,7 +175,7 @@ public partial class LoginPage : ContentPage
         try
         {
             V6Api api = new V6Api();
-            var loginDetails = await api.Login(username.Text, password.Text, ImeiService.GetDeviceId());
+            var loginDetails = await api.Login(username.Text, password.Text, DeviceService.GetDeviceId());
             if (loginDetails.success)
             {
                 (Application.Current as App).ResetIdleTimer();
@@ -192,7 +193,7 @@ public partial class LoginPage : ContentPage
                     return;
                 }
                 // For Log Table
-                var uuid = ImeiService.GetDeviceId();
+                var uuid = DeviceService.GetDeviceId();
                 // The timestamp is UTC in a 12-hour format with no AM/PM marker. For example,
                 // 13:05 and 01:05 both give "01:05:00".
                 var logTable = new LogTable(DeviceInfo.Current.Model, DeviceInfo.Current.Manufacturer, DeviceInfo.Current.Name, DeviceInfo.Current.VersionString, DeviceInfo.Current.Platform.ToString(), uuid, AppInfo.VersionString, DateTime.UtcNow.ToString("MM/dd/yyyy hh:mm:ss"), App.UserId, App.depotCode, App.Authtoken);

@@ -79,7 +79,7 @@ public partial class LoginPage2 : ContentPage
             activityIndicator.IsRunning = false;
             await DisplayAlert("Success", $"OTP has been sent to your email address. Please confirm your new password.", "OK");
             // The user ID is handed to LoginPage3 for the new-password step.
-            await Navigation.PushAsync(new LoginPage3(loginResponseModel.UserId));
+            await Navigation.PushAsync(new Views.LoginChangePasswordPage(loginResponseModel.UserId));
         }
         catch(Exception) 
         {

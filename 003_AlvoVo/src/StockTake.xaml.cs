@@ -8,7 +8,6 @@ using Microsoft.Maui.Storage;
 using AlvoVo.Models;
 using Plugin.Maui.Audio;
 using AlvoVo.RestApi;
-using BarcodeAPI_V1_1_47;
 using System.Numerics;
 
 namespace AlvoVo;

@@ -6,7 +6,6 @@ using AlvoVo.RestApi;
 using AlvoVo.Models;
 using Plugin.Maui.Audio;
 using Microsoft.AppCenter.Analytics;
-using Microsoft.AppCenter.Crashes;
 using Device = Microsoft.Maui.Controls.Device;
 using System.Linq;
 using AlvoVo.Interfaces;
@@ -227,11 +226,11 @@ public partial class StockTake2 : ContentPage, BarcodeScanningDeviceListener
 
             }
 
-            // With no scanned lines at all the flow goes to StockTake4, otherwise to StockTake3;
-            // the count is the one just reloaded from the server.
+            // Both go to StockTake3 (the older StockTake4 is not in the project); with no scanned
+            // lines its article lists are empty. The count is the one just reloaded from the server.
             if (App._stockTakeArticles.Count() == 0)
             {
-                await Navigation.PushAsync(new StockTake4(id));
+                await Navigation.PushAsync(new StockTake3(id));
                 activityIndicator.IsRunning = false;
 
             }

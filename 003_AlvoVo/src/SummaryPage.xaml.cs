@@ -1,5 +1,3 @@
-using AxBarcodeAPI_V1_1_47Lib;
-using DeviceLib;
 using Microsoft.VisualBasic;
 using Newtonsoft.Json;
 using AlvoVo.Models;
@@ -307,7 +305,7 @@ public partial class SummaryPage : ContentPage
                 return;
             }
         }
-        await Navigation.PushAsync(new Photo());
+        await Navigation.PushAsync(new Views.LoadingPhotoTakePage());
         return;
     }
     public async void Signature(object sender, EventArgs e)
@@ -318,7 +316,7 @@ public partial class SummaryPage : ContentPage
             if ((await new V6Api().GetSign(App._manifestInfo.manNo)).Count != 0)
             {
                 activityIndicator.IsRunning = false;
-                await Navigation.PushAsync(new Signature2());
+                await Navigation.PushAsync(new Views.LoadingSignatureEditPage());
             }
             else
             {
@@ -345,6 +343,6 @@ public partial class SummaryPage : ContentPage
     }
     public async void OnPrintClicked(object sender, EventArgs e)
     {
-        await Navigation.PushAsync(new PrintPage());
+        await Navigation.PushAsync(new Views.LoadingPrintPage());
     }
 }

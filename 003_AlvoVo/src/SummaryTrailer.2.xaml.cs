@@ -1,11 +1,8 @@
-using DeviceLib;
 using System.Net.Http;
 using System.Text.Json;
 using System.Text.Json.Serialization;
-using static DeviceLib.Devices_Check;
 namespace AlvoVo
 {
-    [XamlFilePath("SummaryTrailer.xaml")]
     public partial class SummaryTrailer : ContentPage
     {
         private sealed partial class pk

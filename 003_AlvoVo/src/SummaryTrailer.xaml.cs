@@ -250,11 +250,11 @@ public partial class SummaryTrailer : ContentPage
 
         public async void Photo(object sender, EventArgs e)
         {
-            await Navigation.PushAsync(new Photo());
+            await Navigation.PushAsync(new Views.LoadingPhotoTakePage());
         }
 
         public async void Signature(object sender, EventArgs e)
         {
-            await Navigation.PushAsync(new SignatureTrailer());
+            await Navigation.PushAsync(new Views.LoadingSignatureAddPage());
         }
     }

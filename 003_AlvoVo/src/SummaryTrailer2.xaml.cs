@@ -278,12 +278,12 @@ public partial class SummaryTrailer2 : ContentPage
 
     public async void Photo(System.Object sender, System.EventArgs e)
     {
-        await Navigation.PushAsync(new Photo());
+        await Navigation.PushAsync(new Views.LoadingPhotoTakePage());
     }
 
     public async void Signature(System.Object sender, System.EventArgs e)
     {
-        await Navigation.PushAsync(new SignatureTrailer2());
+        await Navigation.PushAsync(new Views.LoadingSignatureAddPage());
     }
 
 }

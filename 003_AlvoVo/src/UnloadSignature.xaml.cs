@@ -45,7 +45,7 @@ namespace AlvoVo
 
                     await new V6Api().PhotoAttach(photoAttach);
                     App._addSignature = false;
-                    await Navigation.PushAsync(new UnloadSummaryPage());
+                    await Navigation.PushAsync(new Views.UnloadingSummaryPage());
                     activityIndicator.IsRunning = false;
                     DrawView.Clear();
                     return;
@@ -123,7 +123,7 @@ namespace AlvoVo
 
                 // This is reached only when the upload succeeded, because every failure above
                 // returns first.
-                await Navigation.PushAsync(new UnloadSummaryPage());
+                await Navigation.PushAsync(new Views.UnloadingSummaryPage());
                 activityIndicator.IsRunning = false;
                 // The canvas is cleared after navigating, so this page starts blank if it is shown
                 // again.
@@ -177,13 +177,13 @@ namespace AlvoVo
         private async void backButton(object sender, EventArgs args)
         {
 
-            await Navigation.PushAsync(new UnloadSummaryPage());
+            await Navigation.PushAsync(new Views.UnloadingSummaryPage());
 
 
         }
         private async void backButtonClicked(object sender, EventArgs args)
         {
-            await Navigation.PushAsync(new UnloadSummaryPage());
+            await Navigation.PushAsync(new Views.UnloadingSummaryPage());
                     
         }
     }

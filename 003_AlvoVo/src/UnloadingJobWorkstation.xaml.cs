@@ -1,6 +1,4 @@
-using Android.App;
 using Android.OS;
-using DeviceLib;
 using AlvoVo.Models;
 using Plugin.Maui.Audio;
 using System;
@@ -46,11 +44,11 @@ namespace AlvoVo
         {
             if (App._manifestInfoUnload.CurrentActivities == true)
             {
-                await Navigation.PushAsync(new Activities());
+                await Navigation.PushAsync(new Views.ActivityListPage());
             }
             else
             {
-                await Navigation.PushAsync(new ManifestList_unload());
+                await Navigation.PushAsync(new Views.UnloadingManifestListPage());
             }
            
         }
@@ -59,11 +57,11 @@ namespace AlvoVo
         {
             if (App._manifestInfoUnload.CurrentActivities == true)
             {
-                await Navigation.PushAsync(new Activities());
+                await Navigation.PushAsync(new Views.ActivityListPage());
             }
             else
             {
-                await Navigation.PushAsync(new ManifestList_unload());
+                await Navigation.PushAsync(new Views.UnloadingManifestListPage());
             }
         }
 
@@ -194,13 +192,13 @@ namespace AlvoVo
                 }
             }
             
-                await Navigation.PushAsync(new UnLoadingJobArticlesList());
+                await Navigation.PushAsync(new Views.UnloadingArticleListEditPage());
                 return;
         }
 
         private async void onViewEqipmentsClicked(object sender, EventArgs args)
         {
-            await Navigation.PushAsync(new UnloadEquipmentsDetails());
+            await Navigation.PushAsync(new Views.UnloadingEquipmentEditPage());
         }
 
         private async void OnScanClicked(object sender, EventArgs args)
@@ -259,7 +257,7 @@ namespace AlvoVo
           
             // The summary page opens before the spinner is stopped, so it keeps running on this
             // page behind the new one.
-            await Navigation.PushAsync(new UnloadSummaryPage());
+            await Navigation.PushAsync(new Views.UnloadingSummaryPage());
             activityIndicator.IsRunning = false;
         }
 

@@ -9,16 +9,13 @@ namespace AlvoVo.Models
     /// from consignments and equipmentsList on every read, and their empty setters discard any
     /// assigned value.
     /// </summary>
-    public class LoadingOrUnloadingJob
+    public partial class LoadingOrUnloadingJob
     {
-        public int? jobType { get; set; }
         public string vehicleRegoNumber { get; set; }
         public string fromDepot { get; set; }
         public string toDepot { get; set; }
         public long? docNumber { get; set; }
-        public string manifestNumber { get; set; }
 
-        public List<Consignment> consignments { get; set; }
         public List<EquipmentTrans> equipmentsList { get; set; }
         /// <summary>
         /// Sums quantities rather than counting entries. For example, two equipment lines loaded 3

@@ -6,12 +6,8 @@ namespace AlvoVo.Models
     /// A manifest job for the scanning screens. jobType 1 is a load; type 4 takes its heading site
     /// from the "from" side.
     /// </summary>
-    public class LoadingOrUnloadingJob
+    public partial class LoadingOrUnloadingJob
     {
-        /// <summary>
-        /// ManDocNo
-        /// </summary>
-        public long docNumber { get; set; }
         /// <summary>
         /// RefNo
         /// </summary>

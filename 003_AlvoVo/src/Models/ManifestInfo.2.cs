@@ -2,7 +2,7 @@ using System;
 
 namespace AlvoVo.Models
 {
-    public class ManifestInfo
+    public partial class ManifestInfo
     {
         public int docNo { get; set; }        
         public string fromLoc { get; set; }

@@ -6,19 +6,16 @@ namespace AlvoVo.Models
     /// Manifest details as loaded for a job. The App-wide copies of these supply the depots used by
     /// the tracking records.
     /// </summary>
-    public class ManifestInfo
+    public partial class ManifestInfo
     {
         public long? docNumber { get; set; }
         public string? manifestNumber { get; set; }
-        public string? fromDepot { get; set; }
         public string? fromBayCode { get; set; }
-        public string? toDepot { get; set; }
         public string? toBayCode { get; set; }
         public string? effStartDateTime { get; set; }
         public string? effFinishDateTime { get; set; }
         public string? equipmentDepot { get; set; }
         public string? trailer { get; set; }
-        public string? status { get; set; }
         public List<Item>? itemList { get; set; }
         public List<Equipment> equipment { get; set; }
         public int hasLoadingIssues { get; set; }
@@ -47,5 +44,9 @@ namespace AlvoVo.Models
             }
             set { }
         }
+    }
+
+    public class Item
+    {
     }
 }

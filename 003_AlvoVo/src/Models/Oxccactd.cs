@@ -73,7 +73,7 @@ public class Oxccactd
     }
 }
 
-public class Oxcconne
+public partial class Oxcconne
 {
     public int DocNo { get; set; }
     public string DocType { get; set; }
@@ -85,6 +85,7 @@ public class Oxcconne
     public string SendPostCode { get; set; }
     public string OriginCode { get; set; }
     public string RecName { get; set; }
+    public string ConRelation { get; set; }
     public string RAddress1 { get; set; }
     public string RecState { get; set; }
     public string RecPostCode { get; set; }
@@ -126,7 +127,7 @@ public class Oxcconne
     }
 }
 
-public class Oxciteme
+public partial class Oxciteme
 {
     public decimal? ItemWt { get; set; }
     public decimal? ItemVol { get; set; }
@@ -183,4 +184,12 @@ public class VehicleInfo
 {
     public string FleetNo { get; set; }
     public string Rego { get; set; }
+}
+
+public class Oxvveche : VehicleInfo
+{
+}
+
+public class Oxvcapae : VehicleCapacity
+{
 }

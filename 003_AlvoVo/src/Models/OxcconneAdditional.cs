@@ -12,7 +12,7 @@ namespace AlvoVo.Models
         /// </summary>
         public string? combinedSenderRecevierName
         {
-            get { return SendName + " - " + RecvName;  }
+            get { return SendName + " - " + RecName;  }
             set { }
         }
 
@@ -25,11 +25,11 @@ namespace AlvoVo.Models
                 // is tagged DOM.
                 if(relation == "6")
                 {
-                    return "[IBT] " + SendName + " - " + RecvName;
+                    return "[IBT] " + SendName + " - " + RecName;
                 }
                 else
                 {
-                    return "[DOM] " + SendName + " - " + RecvName;
+                    return "[DOM] " + SendName + " - " + RecName;
                 }
                 
             }

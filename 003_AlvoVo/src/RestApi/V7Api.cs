@@ -48,9 +48,9 @@ namespace AlvoVo.RestApi
 
         public static async Task<string> OnSendEmailClicked(string username)
         {
-
-
-            return null;
+            var apiEndpoint = string.Format("Login/SendOtp/{0}", username);
+            var json = await Get(apiEndpoint);
+            return JsonConvert.DeserializeObject<string>(json);
         }
 
         public static async Task<Igxxusere> GetOtp(string userID)

@@ -1,5 +1,4 @@
 using AlvoVo.Models;
-using AlvoVo.Renderers;
 using AlvoVo.RestApi;
 using AlvoVo.Utils;
 using System;

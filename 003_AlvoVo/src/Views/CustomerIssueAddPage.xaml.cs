@@ -5,7 +5,6 @@ using Microsoft.Maui.Layouts;
 using AlvoVo.Models;
 using AlvoVo.RestApi;
 using AlvoVo.Utils;
-using AlvoVo.ViewModels;
 
 namespace AlvoVo.Views;
 

@@ -1,7 +1,6 @@
 using AlvoVo.Models;
 using AlvoVo.RestApi;
 using AlvoVo.Utils;
-using AlvoVo.ViewModels;
 
 namespace AlvoVo.Views;
 

@@ -1,5 +1,4 @@
 using System;
-using AlvoVo.PageModels;
 using AlvoVo.Models;
 using AlvoVo.RestApi;
 using Microsoft.Maui.Controls;

@@ -1,7 +1,6 @@
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Devices;
 using Microsoft.Maui.Graphics;
-using AlvoVo.Components;
 using AlvoVo.Interfaces;
 using AlvoVo.Models;
 using AlvoVo.RestApi;

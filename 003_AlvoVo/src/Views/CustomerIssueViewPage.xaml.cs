@@ -1,7 +1,6 @@
 namespace AlvoVo.Views;
 using System;
 using AlvoVo.Models;
-using AlvoVo.ViewModels;
 using Microsoft.Maui.Controls;
 
 public partial class CustomerIssueViewPage : ContentPage

@@ -3,7 +3,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using AlvoVo.Models;
 using AlvoVo.RestApi;
-using AlvoVo.ViewModels;
 
 using AlvoVo.Utils;
 

@@ -9,7 +9,6 @@ using AlvoVo.Views;
 using AlvoVo.Utils;
 using System.Threading;
 using CommunityToolkit.Maui.Views;
-using CommunityToolkit.Maui.Converters;
 using AlvoVo.Models;
 using System.Diagnostics.Tracing;
 

@@ -13,33 +13,6 @@ public partial class LoadingSummary2TrailerPage : ContentPage
 	private static readonly Color HeadingColor = Color.FromArgb("#0047AB");
 	private static readonly Color PanelColor = Color.FromArgb("#F3F2F2");
 
-	private Label man_No;
-	private Label from_Loc;
-	private Label to_Loc;
-	private Label rego1;
-	private Label articles_count1;
-	private Label artWeight1;
-	private Label artVolume1;
-	private Label equipments_count1;
-	private Label equipWeight1;
-	private Label total_Weight1;
-	private Label total_volume1;
-	private Label rego2;
-	private Label articles_count2;
-	private Label artWeight2;
-	private Label artVolume2;
-	private Label equipments_count2;
-	private Label equipWeight2;
-	private Label total_Weight2;
-	private Label total_volume2;
-	private Label count;
-	private ListView UsersListView;
-
-	public LoadingSummary2TrailerPage()
-	{
-		InitializeComponent();
-	}
-
 	private void InitializeComponent()
 	{
 		man_No = new Label();
@@ -211,7 +184,7 @@ public partial class LoadingSummary2TrailerPage : ContentPage
 		UsersListView.Margin = new Thickness(0, 30, 0, 0);
 		UsersListView.RowHeight = 40;
 		UsersListView.VerticalScrollBarVisibility = ScrollBarVisibility.Always;
-		UsersListView.ItemTemplate = new DataTemplate(LoadUsersTemplate);
+		UsersListView.ItemTemplate = new DataTemplate(new DataTemplateBuilder().LoadDataTemplate);
 		usersGrid.Children.Add(UsersListView);
 		mainGrid.Children.Add(usersGrid);
 

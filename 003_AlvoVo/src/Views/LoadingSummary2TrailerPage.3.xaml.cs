@@ -2,7 +2,6 @@ using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Graphics;
 using AlvoVo.Models;
-using AlvoVo.ViewModels;
 using System.Net.Http;
 using System.Web;
 using AlvoVo.Services;

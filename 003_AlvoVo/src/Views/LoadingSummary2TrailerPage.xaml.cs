@@ -4,8 +4,6 @@ using AlvoVo.Utils;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Location = AlvoVo.Models.Location;
-using AlvoVo.Controls.WorkPad;
 
 namespace AlvoVo.Views;
 public partial class LoadingSummary2TrailerPage
@@ -163,24 +161,24 @@ public partial class LoadingSummary2TrailerPage
             var oxccactd = new Oxccactd(App._loadingOrUnloadingJob, App.UserName);
             var manifest_summary = new Manifestsummary
             (
-                manifestNo: App._manifestInfo.manNo,
-                status: "Loaded",
-                depotOrigin: App._manifestInfo.fromDepot,
-                toDepot: App._manifestInfo.toDepot,
-                trailerno1: trail1.TrailerNo,
-                trailerno2: trail2.TrailerNo,
-                trailer3: null,
-                numberOfArticles: articlesTrailer1.Count() + articlesTrailer2.Count(),
-                numberofEquipments: total1 + total2,
-                trailer1Wt: weight1 + weight3,
-                trailer2Wt: weight2 + weight4,
-                trailer3Wt: null,
-                trailer1Vol: volume1,
-                trailer2Vol: volume2,
-                trailer3Vol: null,
-                user: App.UserName
+                App._manifestInfo.manNo,
+                "Loaded",
+                App._manifestInfo.fromDepot,
+                App._manifestInfo.toDepot,
+                trail1.TrailerNo,
+                trail2.TrailerNo,
+                null,
+                articlesTrailer1.Count() + articlesTrailer2.Count(),
+                total1 + total2,
+                weight1 + weight3,
+                weight2 + weight4,
+                null,
+                volume1,
+                volume2,
+                null,
+                App.UserName
             );
-            var manifest_info = new ManifestInfo(status: 2, manNo: App._manifestInfo.manNo);
+            var manifest_info = new ManifestInfo(2, null, App._manifestInfo.manNo);
 
             // The three posts run at the same time. If any of them fails, the error is shown and
             // navigation is skipped, but the other posts may already have been applied.

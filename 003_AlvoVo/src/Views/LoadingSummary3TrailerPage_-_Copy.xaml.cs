@@ -2,10 +2,10 @@ namespace AlvoVo.Views;
 
 public partial class LoadingSummary3TrailerPage : ContentPage
 {
-    public LoadingSummary3TrailerPage()
-    {
-        InitializeComponent();
-    }
+    Label man_No, from_Loc, to_Loc, rego1, articles_count1, artWeight1, artVolume1, equipments_count1, equipWeight1, total_Weight1, total_volume1;
+    Label rego2, articles_count2, artWeight2, artVolume2, equipments_count2, equipWeight2, total_Weight2, total_volume2;
+    Label rego3, trailer_articles_count, trailer_artWeight, trailer_artVolume, trailer_equipments_count, trailer_equipWeight, trailer_total_Weight, trailer_total_volume, count;
+    ListView UsersListView;
 
     /// <summary>
     /// Builds the whole page in code. The 11 fixed row heights map to the children placed at rows 0
@@ -198,9 +198,7 @@ public partial class LoadingSummary3TrailerPage : ContentPage
         var scrollView = new ScrollView();
 
         var usersTemplate = new DataTemplate();
-        var usersTemplateLoader = new mi();
-        usersTemplateLoader.parentValues = new object[] { usersTemplate, UsersListView, usersGrid, mainGrid, scrollView, this };
-        usersTemplateLoader.root = this;
+        var usersTemplateLoader = new UserIdRowTemplate();
         usersTemplate.LoadTemplate = usersTemplateLoader.LoadDataTemplate;
         UsersListView.ItemTemplate = usersTemplate;
 

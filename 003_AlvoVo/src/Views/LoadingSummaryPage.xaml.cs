@@ -1,4 +1,3 @@
-using CommunityToolkit.Maui.Core;
 using AlvoVo.Models;
 using AlvoVo.RestApi;
 using AlvoVo.Utils;
@@ -139,7 +138,7 @@ public partial class LoadingSummaryPage : ContentPage
                 await DisplayAlert("Alert", "Please load the items", "OK");
                 return;
             }
-            List<Models.Signature> sign = await V7Api.GetSign(App._manifestInfo.manNo);
+            List<Itgfileattach> sign = await V7Api.GetSign(App._manifestInfo.manNo);
             if (sign.Count == 0)
             {
                 await DisplayAlert("Alert", "Signature is required", "OK");
@@ -260,7 +259,7 @@ public partial class LoadingSummaryPage : ContentPage
         try
         {
             activityIndicator.IsRunning = true;
-            List<Models.Signature> sign = await V7Api.GetSign(App._manifestInfo.manNo);
+            List<Itgfileattach> sign = await V7Api.GetSign(App._manifestInfo.manNo);
             // An existing signature leads to the edit page. When there is none, the capture page
             // opens.
             if (sign.Count != 0)

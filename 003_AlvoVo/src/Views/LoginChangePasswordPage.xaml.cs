@@ -1,4 +1,3 @@
-using Microsoft.AppCenter.Crashes;
 using AlvoVo.Models;
 using AlvoVo.RestApi;
 using AlvoVo.Utils;
@@ -25,12 +24,12 @@ public partial class LoginChangePasswordPage : ContentPage
 
     async private void backButton(object sender, EventArgs args)
     {
-        await Navigation.PushAsync(new LoginSearchUserPage());
+        await Navigation.PushAsync(new LoginPage2());
     }
 
     async private void backButtonClicked(object sender, EventArgs args)
     {
-        await Navigation.PushAsync(new LoginSearchUserPage());
+        await Navigation.PushAsync(new LoginPage2());
     }
 
     private void IbToggleLoginPass(object sender, EventArgs e)

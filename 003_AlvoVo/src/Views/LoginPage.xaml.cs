@@ -9,7 +9,6 @@ using Microsoft.Maui.Devices;
 using AlvoVo.Models;
 using AlvoVo.RestApi;
 using AlvoVo.Utils;
-using AlvoVo.Data;
 using Microsoft.Maui.ApplicationModel;
 using AlvoVo.Views;
 using AlvoVo.Interfaces;
@@ -252,7 +251,7 @@ namespace AlvoVo.Views
 
             setServerUrl();
 
-            await Navigation.PushAsync(new LoginSearchUserPage());
+            await Navigation.PushAsync(new LoginPage2());
         }
 
         protected override bool OnBackButtonPressed()

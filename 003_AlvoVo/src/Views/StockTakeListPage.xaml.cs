@@ -94,7 +94,7 @@ public partial class StockTakeListPage : ContentPage
 
         // Navigation only happens when every fetch above succeeded; on failure the earlier return
         // skips it and leaves the spinner running.
-        await Navigation.PushAsync(new StockTakeDetailsPage(App._depotStockTake.Id));
+        await Navigation.PushAsync(new StockTake2(App._depotStockTake.Id));
         activityIndicator.IsRunning = false;
     }
 
@@ -123,7 +123,7 @@ public partial class StockTakeListPage : ContentPage
         }
 
 
-        await Navigation.PushAsync(new StockTakeDetailsPage(stockTake.Id));
+        await Navigation.PushAsync(new StockTake2(stockTake.Id));
         activityIndicator.IsRunning = false;
     }
 

@@ -9,6 +9,11 @@ namespace AlvoVo.Views;
 
 public partial class UnloadingArticleListEditPage : ContentPage, BarcodeScanningDeviceListener
 {
+    Button back_arrow;
+    Label back, man_No, from_Loc, to_Loc, labHead, yetHead, itemsHead;
+    ListView ArticlesListView, UnArticlesUnloadedListView, UnArticlesToBeUnloadedListView;
+    ActivityIndicator activityIndicator;
+
     /// <summary>
     /// Builds the page in code; controls are registered by name so lookups and StyleId match.
     /// </summary>
@@ -284,5 +289,24 @@ public partial class UnloadingArticleListEditPage : ContentPage, BarcodeScanning
 
         Shell.SetNavBarIsVisible(this, false);
         Content = root;
+    }
+
+    // The three row templates: the consignment card is the item template in
+    // UnloadingArticleListEditPage.xaml, the plain row is in .4, the swipe row in .5.
+    DataTemplate articleCard;
+    object LoadArticleItemTemplate() => (articleCard ??= ((ListView)new UnloadingArticleListEditPageXaml().Content).ItemTemplate).CreateContent();
+    object LoadUnloadedArticleItemTemplate() => new ScanItemCellTemplate().LoadDataTemplate();
+    object LoadToBeUnloadedArticleItemTemplate() => new RowTemplateFactory { root = this }.LoadDataTemplate();
+}
+
+/// <summary>
+/// The markup of UnloadingArticleListEditPage.xaml, whose list's item template is the page's
+/// consignment card.
+/// </summary>
+public partial class UnloadingArticleListEditPageXaml : ContentPage
+{
+    public UnloadingArticleListEditPageXaml()
+    {
+        InitializeComponent();
     }
 }

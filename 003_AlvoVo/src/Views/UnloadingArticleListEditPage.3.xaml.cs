@@ -1,7 +1,5 @@
-using AlvoVo.Extensions;
 using AlvoVo.Interfaces;
 using AlvoVo.Services;
-using AlvoVo.ViewModels;
 
 namespace AlvoVo.Views;
 

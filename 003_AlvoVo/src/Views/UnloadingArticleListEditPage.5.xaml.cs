@@ -8,6 +8,8 @@ public partial class UnloadingArticleListEditPage
 {
     private sealed partial class RowTemplateFactory
     {
+        internal UnloadingArticleListEditPage root;
+
         /// <summary>
         /// Builds a fresh row on every call, so no swipe item or label is shared between rows.
         /// </summary>

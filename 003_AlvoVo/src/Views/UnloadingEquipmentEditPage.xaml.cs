@@ -164,6 +164,6 @@ public partial class UnloadingEquipmentEditPage : ContentPage, BarcodeScanningDe
 
     private async void StartAdding(object sender, EventArgs e)
     {
-        await Navigation.PushAsync(new UnloadingEquipmentAddPage());
+        await Navigation.PushAsync(new AddUnloadEquipment());
     }
 }

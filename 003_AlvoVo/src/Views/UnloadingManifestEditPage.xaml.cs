@@ -1,4 +1,3 @@
-using DeviceLib.Barcode;
 using Newtonsoft.Json;
 using AlvoVo.Interfaces;
 using AlvoVo.Models;

@@ -1,7 +1,6 @@
 using AlvoVo.Interfaces;
 using AlvoVo.RestApi;
 using AlvoVo.Utils;
-using TWMApp.Utils;
 
 namespace AlvoVo.Views;
 
