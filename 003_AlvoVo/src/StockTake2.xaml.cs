@@ -33,6 +33,7 @@ public partial class StockTake2 : ContentPage, BarcodeScanningDeviceListener
         {
             getUI();
         }
+        App._newStockTake = false;
 
     }
     /// <summary>

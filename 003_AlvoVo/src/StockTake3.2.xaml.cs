@@ -123,28 +123,29 @@ namespace AlvoVo
             var listsLayout = new VerticalStackLayout();
 
             listsLayout.Add(CreateSectionLabel("COUNTED ITEMS", Colors.Green));
-            CountedListView = new ListView { Margin = new Thickness(0, 10, 0, 0) };
+            CountedListView = new ListView { Margin = new Thickness(0, 10, 0, 0), ItemTemplate = CreateRowTemplate("ArticleId", "QuantityCounted") };
             listsLayout.Add(CountedListView);
 
             listsLayout.Add(CreateSectionLabel("EXPECTED ITEMS", Colors.Red));
-            ExpectedListView = new ListView { Margin = new Thickness(0, 10, 0, 0) };
+            ExpectedListView = new ListView { Margin = new Thickness(0, 10, 0, 0), ItemTemplate = CreateRowTemplate("Articleid", "bayLoc", "conDoc") };
             listsLayout.Add(ExpectedListView);
 
             listsLayout.Add(CreateSectionLabel("MISSING ITEMS", Colors.Purple));
-            MissingListView = new ListView { Margin = new Thickness(0, 10, 0, 0) };
+            MissingListView = new ListView { Margin = new Thickness(0, 10, 0, 0), ItemTemplate = CreateRowTemplate("Articleid", "bayLoc", "conDoc") };
             listsLayout.Add(MissingListView);
 
             listsLayout.Add(CreateSectionLabel("FOUND ITEMS", Colors.Chocolate));
             FoundListView = new ListView
             {
                 RowHeight = 70,
-                Margin = new Thickness(0, 0, 0, 0)
+                Margin = new Thickness(0, 0, 0, 0),
+                ItemTemplate = CreateRowTemplate("ArticleId", "expectedDepot")
             };
             listsLayout.Add(FoundListView);
 
             Equipment = CreateSectionLabel("", Colors.Tomato);
             listsLayout.Add(Equipment);
-            EquipmentListView = new ListView { Margin = new Thickness(0, 10, 0, 0) };
+            EquipmentListView = new ListView { Margin = new Thickness(0, 10, 0, 0), ItemTemplate = CreateRowTemplate("eqName", "QuantityCounted") };
             listsLayout.Add(EquipmentListView);
 
             var listsGrid = new Grid();
@@ -211,6 +212,25 @@ namespace AlvoVo
                 FontAttributes = FontAttributes.Bold,
                 FontSize = 20
             };
+        }
+
+        /// <summary>
+        /// A list row: one bold label per bound property, side by side.
+        /// </summary>
+        private static DataTemplate CreateRowTemplate(params string[] properties)
+        {
+            return new DataTemplate(() =>
+            {
+                var row = new Grid { BackgroundColor = Colors.White, Padding = new Thickness(4) };
+                for (int i = 0; i < properties.Length; i++)
+                {
+                    row.ColumnDefinitions.Add(new ColumnDefinition(GridLength.Star));
+                    var label = new Label { TextColor = Colors.Black, FontAttributes = FontAttributes.Bold, FontSize = 16 };
+                    label.SetBinding(Label.TextProperty, properties[i]);
+                    row.Add(label, i, 0);
+                }
+                return new ViewCell { View = row };
+            });
         }
 
         private static Label CreateSectionLabel(string text, Color textColor)

@@ -33,5 +33,13 @@ public sealed class AppSession : IDisposable
         return Do("type password " + password);
     }
 
+    /// <summary>The same user logs in on another device, so the server kills this session.</summary>
+    public void LogInElsewhere(string user = "alice", string password = "Alice123")
+    {
+        using var http = new HttpClient();
+        var body = $$"""{"username":"{{user}}","password":"{{password}}","deviceId":"OTHER"}""";
+        http.PostAsync(Url + "/V22/Api/Login/DepotLogin", new StringContent(body, System.Text.Encoding.UTF8, "application/json")).GetAwaiter().GetResult();
+    }
+
     public void Dispose() => Server.StopAsync().GetAwaiter().GetResult();
 }

@@ -41,7 +41,8 @@ namespace AlvoVo.Utils
         /// </summary>
         public static async void showErrorInfo(Page page, Exception ex)
         {
-            if (ex.Message == "Session was killed")
+            // The server's 401 reply reaches here as "Status code:401 ...\nReason:Session was killed".
+            if (ex.Message.EndsWith("Session was killed"))
             {
                 await page.DisplayAlert("Error", "Session was killed", "OK");
                 await page.Navigation.PushAsync(new Views.LoginPage());
