@@ -542,6 +542,7 @@ public partial class LoadingJobWorkstation : ContentPage, BarcodeScanningDeviceL
     }
     private void OnBroadcastReceived(object sender, string data)
     {
+        isScanning = false;
         validateBarcode(data);
     }
     /// <summary>

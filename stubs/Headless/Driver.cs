@@ -1,5 +1,5 @@
 // The user at the handheld: runs the app as the phone would and carries out the commands a user
-// gives (type, tap, select, swipe, scan, answer, photo, draw, back), then describes the screen.
+// gives (type, tap, select, swipe, scroll, scan, answer, photo, draw, back), then describes the screen.
 using System.Reflection;
 using System.Text;
 using AlvoVo;
@@ -37,7 +37,7 @@ public sealed class Driver
 
     public Page Page => Ui.CurrentPage;
 
-    public const string Help = "commands: show | type NAME TEXT | tap NAME-or-text | select LIST INDEX | swipe LIST INDEX [ITEM] | scan BARCODE | answer TEXT | photo FILE | draw NAME | back | quit";
+    public const string Help = "commands: show | type NAME TEXT | tap NAME-or-text | select LIST INDEX | swipe LIST INDEX [ITEM] | scroll LIST | scan BARCODE | answer TEXT | photo FILE | draw NAME | back | quit";
 
     /// Carries out one command line and returns the screen after it.
     public string Do(string line)
@@ -56,6 +56,7 @@ public sealed class Driver
             case "tap": Input(() => Tap(rest)); break;
             case "select": Input(() => Select(Arg(0), Arg(1))); break;
             case "swipe": Input(() => Swipe(Arg(0), int.Parse(Arg(1)), RestAfter(2))); break;
+            case "scroll": Input(() => Scroll(Arg(0))); break;
             case "back": Input(Back); break;
             case "scan": Input(() => Scan(rest.Trim())); break;
             case "photo": Camera.NextPhoto = Path.GetFullPath(rest.Trim()); return "photo in front of the camera: " + rest + "\n";
@@ -109,9 +110,10 @@ public sealed class Driver
     {
         var named = FindOrNull(target);
         if (named is Label { GestureRecognizers.Count: 0 }) named = null;   // a caption, not something to tap
-        var element = named ?? Visible(Page).OfType<Button>().FirstOrDefault(b => Same(b.Text, target))
+        var element = named ?? Visible(Page).OfType<Button>().FirstOrDefault(b => Same(b.Text, target) || Same(Icon(b), target))
             ?? (Element?)Page.ToolbarItems.FirstOrDefault(t => Same(t.Text, target))
             ?? Visible(Page).OfType<View>().FirstOrDefault(v => v.GestureRecognizers.Any() && v is Label l && Same(l.Text, target))
+            ?? RowButtons().FirstOrDefault(b => Same(b.Text, target))
             ?? throw new ArgumentException("nothing to tap called '" + target + "'");
         switch (element)
         {
@@ -134,7 +136,8 @@ public sealed class Driver
     {
         var parts = row.Split('.').Select(int.Parse).ToArray();
         int index = parts[^1];
-        switch (Find(name))
+        // An unnamed list or picker goes by its kind, as the screen shows it (e.g. "picker").
+        switch (FindOrNull(name) ?? Visible(Page).FirstOrDefault(e => Same(e.GetType().Name, name)))
         {
             case ListView list when parts.Length == 2: list.NotifyRowTapped(parts[0], index, null); break;
             case ListView list: list.NotifyRowTapped(index, null); break;
@@ -159,6 +162,15 @@ public sealed class Driver
         ((Microsoft.Maui.ISwipeItem)item).OnInvoked();
     }
 
+    // Scrolls a list to its end: each row comes into view in turn, as the platform reports it.
+    void Scroll(string name)
+    {
+        if (Find(name) is not ListView list) throw new ArgumentException("no list '" + name + "'");
+        var rows = Items(list.ItemsSource);
+        if (list.IsGroupingEnabled) rows = rows.SelectMany(g => Items(g as System.Collections.IEnumerable)).ToList();
+        foreach (var item in rows) list.SendCellAppearing(new ViewCell { BindingContext = item });
+    }
+
     void Back()
     {
         if (Page.SendBackButtonPressed()) return;
@@ -174,6 +186,12 @@ public sealed class Driver
         return Visible(Page).FirstOrDefault(e => e.StyleId == name || e.AutomationId == name);
     }
 
+    // Buttons inside list rows (e.g. a row's CHANGE), first row first.
+    IEnumerable<Button> RowButtons() => Visible(Page).OfType<ListView>().Where(l => !l.IsGroupingEnabled)
+        .SelectMany(l => Items(l.ItemsSource).SelectMany(item => Row(l.ItemTemplate, item))).OfType<Button>();
+
+    // A button showing only a picture is known by its image's name, e.g. [camera].
+    static string? Icon(Button b) => b.ImageSource is FileImageSource f ? Path.GetFileNameWithoutExtension(f.File) : null;
     static bool Same(string? a, string? b) => string.Equals(a?.Trim(), b?.Trim(), StringComparison.OrdinalIgnoreCase);
     static List<object> Items(System.Collections.IEnumerable? source) => source?.Cast<object>().ToList() ?? new();
 
@@ -205,8 +223,23 @@ public sealed class Driver
     {
         Label l => l.Text ?? (l.FormattedText != null ? string.Concat(l.FormattedText.Spans.Select(s => s.Text)) : ""),
         Button b => b.Text,
+        Image { Source: StreamImageSource s } => Picture(s),
         _ => ""
     } ?? "";
+
+    // A picture made from bytes (a photo, a signature): its format and size, e.g. [PNG 200x200].
+    static string Picture(StreamImageSource source)
+    {
+        var stream = source.Stream(CancellationToken.None).GetAwaiter().GetResult();
+        var start = stream.CanSeek ? stream.Position : 0;   // a look that leaves the stream as it was
+        if (stream.CanSeek) stream.Position = 0;
+        var head = new byte[24];
+        var read = stream.ReadAtLeast(head, head.Length, false);
+        if (stream.CanSeek) stream.Position = start;
+        return read == head.Length && head.AsSpan(0, 8).SequenceEqual(new byte[] { 0x89, 0x50, 0x4E, 0x47, 0x0D, 0x0A, 0x1A, 0x0A })
+            ? $"[PNG {System.Buffers.Binary.BinaryPrimitives.ReadInt32BigEndian(head.AsSpan(16))}x{System.Buffers.Binary.BinaryPrimitives.ReadInt32BigEndian(head.AsSpan(20))}]"
+            : "[picture]";
+    }
 
     /// The screen: title, navigation stack, then each visible control with its text, list rows, dialogs shown, sounds played.
     public string Screen()
@@ -226,7 +259,7 @@ public sealed class Driver
                 case SearchBar s: sb.AppendLine($"  search{name}: {s.Text} [{s.Placeholder}]"); break;
                 case Picker p: sb.AppendLine($"  picker{name}: {p.SelectedItem} ({string.Join(" | ", Items(p.ItemsSource ?? (System.Collections.IEnumerable)p.Items))})"); break;
                 case CheckBox c: sb.AppendLine($"  checkbox{name}: {(c.IsChecked ? "[x]" : "[ ]")}"); break;
-                case Button b: sb.AppendLine($"  button{name}: {b.Text}{(b.IsEnabled ? "" : " (disabled)")}"); break;
+                case Button b: sb.AppendLine($"  button{name}: {(string.IsNullOrEmpty(b.Text) && Icon(b) != null ? "[" + Icon(b) + "]" : b.Text)}{(b.IsEnabled ? "" : " (disabled)")}"); break;
                 case ImageButton ib: sb.AppendLine($"  imagebutton{name}"); break;
                 case CommunityToolkit.Maui.Views.DrawingView dv: sb.AppendLine($"  drawing{name}: {dv.Lines.Count} lines"); break;
                 case ListView lv when lv.IsGroupingEnabled:

@@ -80,7 +80,32 @@ public class Camera : IMediaPicker
     {
         var path = NextPhoto;
         NextPhoto = null;
-        return Task.FromResult(path == null ? null : new FileResult(path));
+        return Task.FromResult(path == null ? null : (FileResult)Activator.CreateInstance(Photo, path)!);
+    }
+
+    // Android's FileResult opens its file; Essentials' net10.0 build throws there, and the member to
+    // override (FileBase.PlatformOpenReadAsync) is internal, so the photo's type is made at run time.
+    static readonly Type Photo = MakePhotoType();
+    public static Task<Stream> Open(string path) => Task.FromResult<Stream>(File.OpenRead(path));
+    static Type MakePhotoType()
+    {
+        var assembly = System.Reflection.Emit.AssemblyBuilder.DefineDynamicAssembly(new("HeadlessPhotos"), System.Reflection.Emit.AssemblyBuilderAccess.Run);
+        assembly.SetCustomAttribute(new(typeof(System.Runtime.CompilerServices.IgnoresAccessChecksToAttribute).GetConstructors()[0], new object[] { "Microsoft.Maui.Essentials" }));
+        var type = assembly.DefineDynamicModule("HeadlessPhotos").DefineType("Photo", System.Reflection.TypeAttributes.Public, typeof(FileResult));
+        var il = type.DefineConstructor(System.Reflection.MethodAttributes.Public, System.Reflection.CallingConventions.Standard, new[] { typeof(string) }).GetILGenerator();
+        il.Emit(System.Reflection.Emit.OpCodes.Ldarg_0);
+        il.Emit(System.Reflection.Emit.OpCodes.Ldarg_1);
+        il.Emit(System.Reflection.Emit.OpCodes.Call, typeof(FileResult).GetConstructor(new[] { typeof(string) })!);
+        il.Emit(System.Reflection.Emit.OpCodes.Ret);
+        var open = typeof(FileBase).GetMethod("PlatformOpenReadAsync", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!;
+        var method = type.DefineMethod(open.Name, System.Reflection.MethodAttributes.Assembly | System.Reflection.MethodAttributes.Virtual, typeof(Task<Stream>), Type.EmptyTypes);
+        il = method.GetILGenerator();
+        il.Emit(System.Reflection.Emit.OpCodes.Ldarg_0);
+        il.Emit(System.Reflection.Emit.OpCodes.Call, typeof(FileBase).GetProperty(nameof(FileBase.FullPath))!.GetMethod!);
+        il.Emit(System.Reflection.Emit.OpCodes.Call, typeof(Camera).GetMethod(nameof(Open))!);
+        il.Emit(System.Reflection.Emit.OpCodes.Ret);
+        type.DefineMethodOverride(method, open);
+        return type.CreateType();
     }
     public Task<FileResult?> PickPhotoAsync(MediaPickerOptions? options = null) => CapturePhotoAsync(options);
     public Task<List<FileResult>> PickPhotosAsync(MediaPickerOptions? options = null) => Task.FromResult(new List<FileResult>());

@@ -27,7 +27,9 @@ public sealed class HeadlessApp : SynchronizationContext, IDispatcher, IDispatch
         ui.Run(() =>
         {
             var context = new MauiContext(mauiApp.Services.CreateScope().ServiceProvider);
-            ui.Window = (Window)mauiApp.Services.GetRequiredService<IApplication>().CreateWindow(new ActivationState(context));
+            var app = mauiApp.Services.GetRequiredService<IApplication>();
+            app.ToHandler(context);                                 // animations of pages not yet shown find the app's context
+            ui.Window = (Window)app.CreateWindow(new ActivationState(context));
             ui.Window.ToHandler(context);
             ((IWindow)ui.Window).Created();
             ((IWindow)ui.Window).Activated();
@@ -104,6 +106,7 @@ public class WindowStub : WindowHandler
     protected override object CreatePlatformElement() => new();
 }
 public class PageStub : PageHandler { protected override object CreatePlatformView() => new(); }
+public class ApplicationStub : ApplicationHandler { protected override object CreatePlatformElement() => new(); }
 public class NavigationStub : NavigationViewHandler
 {
     public NavigationStub() : base(Mapper, new CommandMapper<IStackNavigationView, INavigationViewHandler>(CommandMapper)
@@ -126,7 +129,16 @@ public static class HeadlessExtensions
         DispatcherProvider.SetCurrent(ui);
         builder.Services.AddSingleton(ui);
         builder.Services.AddSingleton<IDispatcherProvider>(ui);  // BindableObject.Dispatcher, Device.*, MainThread.*
-        builder.ConfigureMauiHandlers(h => h.AddHandler<Window, WindowStub>().AddHandler<Page, PageStub>().AddHandler<NavigationPage, NavigationStub>());
+        builder.ConfigureMauiHandlers(h => h.AddHandler<Application, ApplicationStub>().AddHandler<Window, WindowStub>().AddHandler<Page, PageStub>().AddHandler<NavigationPage, NavigationStub>());
+        // Animations (ProgressBar.ProgressTo) tick on the UI thread, as the platform's ticker does.
+        builder.Services.AddSingleton<Microsoft.Maui.Animations.IAnimationManager>(_ =>
+        {
+            var ticker = new Microsoft.Maui.Animations.Ticker();
+            var manager = new Microsoft.Maui.Animations.AnimationManager(ticker);
+            var fire = ticker.Fire;
+            ticker.Fire = () => ui.Dispatch(fire);
+            return manager;
+        });
         // MAUI 10's AlertManager looks these keyed delegates up when the window's page gets a handler.
         builder.Services.AddKeyedSingleton<Func<Page, AlertArguments, Task<bool>>>("Microsoft.Maui.Controls.DisplayAlert", (_, _) => (page, a) => Task.FromResult(ui.Alert(a)));
         builder.Services.AddKeyedSingleton<Func<Page, ActionSheetArguments, Task<string?>>>("Microsoft.Maui.Controls.DisplayActionSheet", (_, _) => (page, a) => Task.FromResult(ui.Sheet(a)));

@@ -44,11 +44,17 @@ namespace Android.Content
 
         public void UnregisterReceiver(BroadcastReceiver? receiver) => receivers.RemoveAll(r => r.Receiver == receiver);
 
+        // As on Android, the receivers get the broadcast later, on the main thread (the sender's
+        // synchronization context), not inside this call.
         public void SendBroadcast(Intent? intent)
         {
+            var context = SynchronizationContext.Current;
             foreach (var (receiver, filter) in receivers.ToList())
                 if (filter.Action == intent?.Action)
-                    receiver.OnReceive(this, intent);
+                {
+                    if (context != null) context.Post(_ => receiver.OnReceive(this, intent), null);
+                    else receiver.OnReceive(this, intent);
+                }
         }
     }
 }

@@ -44,6 +44,7 @@ public partial class CustomerIssuePage : ContentPage, BarcodeScanningDeviceListe
     private void OnBroadcastReceived(object sender, string data)
     {
         // Handle the broadcast data here
+        isScanning = false;
         BarcodeScanned(data);
     }
 

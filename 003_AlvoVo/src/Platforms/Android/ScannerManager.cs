@@ -12,7 +12,15 @@ namespace AlvoVo.Platforms.Android
         readonly ScanManager scanManager = new ScanManager();
         readonly List<string> actions = new List<string>();
 
-        public event EventHandler<string> BroadcastReceived;
+        EventHandler<string> broadcastReceived;
+
+        // Pages subscribe as they are built and never unsubscribe: as with
+        // App.barcodeScanningDeviceListener, the page built last takes the scans.
+        public event EventHandler<string> BroadcastReceived
+        {
+            add { broadcastReceived = value; }
+            remove { broadcastReceived -= value; }
+        }
 
         public void RegisterBroadcastReceiver(string action)
         {
@@ -42,7 +50,7 @@ namespace AlvoVo.Platforms.Android
 
         public override void OnReceive(Context context, Intent intent)
         {
-            BroadcastReceived?.Invoke(this, intent.GetStringExtra(ScanManager.BarcodeStringTag));
+            broadcastReceived?.Invoke(this, intent.GetStringExtra(ScanManager.BarcodeStringTag));
         }
     }
 }
