@@ -57,7 +57,7 @@ public partial class LoginPage : ContentPage
 
     public async void showMessageOnLogOut()
     {
-        if (Tools.isEmpty(Tools.getAppString("showExpireMessage")) && Tools.getAppBool("showExpireMessage"))
+        if (!Tools.isEmpty(Tools.getAppString("showExpireMessage")) && Tools.getAppBool("showExpireMessage"))
         {
             V6Api v6Api = new V6Api();
             LogTable logTable = await v6Api.GetDeviceLog(DeviceService.GetDeviceId(), App.UserId, App.depotCode, App.Authtoken);

@@ -32,10 +32,10 @@ public partial class Store
     internal List<ArticleTracking> Rows(int docNo, string type) =>
         Tracking.Where(t => t.ManDocNo == docNo && t.ActivityType == type).ToList();
 
-    /// <summary>The label as Jobtrackings; with scanOnly, only PreScan and ScanCode labels.</summary>
+    /// <summary>The label as Jobtrackings (Content: the label's barcode); with scanOnly, only PreScan and ScanCode labels.</summary>
     internal object? Jobtracking(string bc, bool scanOnly) => LabelOf(bc) is not { } l
         || (scanOnly && l.Eventtype is not ("PreScan" or "ScanCode")) ? null
-        : new { Jobid = l.ConDocNo, l.Itemid, l.Eventtype, Jobref = Con(l.ConDocNo)?.RefNo };
+        : new { Jobid = l.ConDocNo, l.Itemid, l.Eventtype, Content = l.ScanId, Jobref = Con(l.ConDocNo)?.RefNo };
 
     internal object Login(LoginModel m)
     {
@@ -284,7 +284,8 @@ public static class Routes
         // Jobs and article tracking
         ["GET Depot/article"] = (s, r) => s.Job(r.S(0), r.I(1), 1),
         ["GET Unloading/unloadarticle"] = (s, r) => s.Job(r.S(0), r.I(1), 2),
-        ["GET Loading/GetLoadedList"] = (s, r) => s.Rows(r.I(0), "LOADED"),
+        ["GET Loading/GetLoadedList"] = (s, r) => s.Rows(r.I(0), "LOADED").Select(t => t with
+            { ItemWt = s.ItemOf(t.ScanId)?.ItemWt, ItemVol = s.ItemOf(t.ScanId)?.ItemVol, conSender = s.Con(t.ConRefNo)?.SendName, conReciever = s.Con(t.ConRefNo)?.RecName }).ToList(),
         ["GET Unloading/GetUnLoadedList"] = (s, r) => s.Rows(r.I(0), "UNLOADED"),
         ["GET Loading/GetLoadedCount"] = (s, r) => s.Rows(r.I(0), "LOADED").Count,
         ["GET Unloading/unloadedUsers"] = (s, r) => s.Rows(r.I(0), "UNLOADED").DistinctBy(t => t.UserId)
@@ -358,10 +359,10 @@ public static class Routes
         ["GET Depot/GetMissingItems"] = (s, r) => s.MissingFound.Where(x => Store.Eq(x.MissingDepot, r.S(0)) && x.FoundDepot == null).ToList(),
         ["GET Depot/GetFoundItems"] = (s, r) => s.MissingFound.Where(x => Store.Eq(x.FoundDepot, r.S(0))).ToList(),
 
-        // Vehicles (fleet number or rego)
+        // Vehicles (fleet number or rego; capacities by fleet number only)
         ["GET Vehicle/GetRego"] = (s, r) => s.Veh(r.S(0)) is { } v ? new { v.FleetNo, v.Rego } : new { FleetNo = (string?)r.S(0), Rego = (string?)null },
         ["GET Vehicle/CheckTrailer"] = (s, r) => s.Veh(r.S(0)) is { } v ? new { v.FleetNo, v.Rego } : null,
-        ["GET Vehicle/volume"] = (s, r) => s.Veh(r.S(0)) is { } v ? new { v.MaxWeight, v.MaxPallets, v.MaxVolume, v.MaxItems } : null,
+        ["GET Vehicle/volume"] = (s, r) => s.Vehicles.FirstOrDefault(v => Store.Eq(v.FleetNo, r.S(0))) is { } v ? new { v.MaxWeight, v.MaxPallets, v.MaxVolume, v.MaxItems } : null,
 
         // Equipment: catalogue, depot stock, loaded/unloaded per manifest
         ["GET Vehicle/equipments"] = (s, r) => r.A.Length == 0 ? s.Equipment
@@ -386,8 +387,8 @@ public static class Routes
         {
             var b = r.B<EquipmentTrans>();
             if (s.Trans(b, anyFleet: true) is not { } t) return false;
-            // The page sends the count from before this scan.
-            (t.QuantityUnloaded, t.UnloadedByUser, t.DateTimeUnloadedStr) = (b.QuantityUnloaded + 1, b.UnloadedByUser, b.DateTimeUnloadedStr);
+            // One unit per call (the scan sends the count from before it, the add page the count after it).
+            (t.QuantityUnloaded, t.UnloadedByUser, t.DateTimeUnloadedStr) = (t.QuantityUnloaded + 1, b.UnloadedByUser, b.DateTimeUnloadedStr);
             return true;
         },
         ["PUT Unloading/BulkUnloading"] = (s, r) =>
@@ -455,6 +456,7 @@ public static class Routes
             return true;
         },
         ["GET Photos/GetPhotos"] = (s, r) => s.Files(r.S(0), "Loading"),
+        ["GET Photos/GetPhotosUnloading"] = (s, r) => s.Files(r.S(0), "Unloading"),
         ["GET Signature/GetSign"] = (s, r) => s.Files(r.S(0), "Final Signature"),
         ["GET Signature/GetUnloadSign"] = (s, r) => s.Files(r.S(0), "Unload Final Signature"),
         ["PUT Signature/ModifiedSignAttach"] = (s, r) => s.ReplaceSign(r.B<Itgfileattach>()),

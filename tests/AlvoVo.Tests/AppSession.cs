@@ -15,9 +15,9 @@ public sealed class AppSession : IDisposable
     public string Url { get; }
     public Driver App { get; }
 
-    public AppSession(string manufacturer = "TalvaVel")
+    public AppSession(string manufacturer = "TalvaVel", string? seedPath = null)
     {
-        Server = global::Server.ServerHost.Create(new[] { "--urls", "http://127.0.0.1:0" });
+        Server = global::Server.ServerHost.Create(new[] { "--urls", "http://127.0.0.1:0" }, seedPath);
         Server.StartAsync().GetAwaiter().GetResult();
         Url = Server.Urls.First();
         App = Driver.Start(manufacturer);

@@ -1,34 +1,104 @@
+using System.Text.RegularExpressions;
+
 namespace AlvoVo.Tests;
 
+/// <summary>Jobs 1-3: log in, forgot password, log out and the idle timeout.</summary>
 public class SignInTests
 {
-    [Fact]
-    public void The_app_starts_on_the_login_page_with_its_fields()
+    // Fires the started timers (the idle timer) as if their time had passed.
+    static string Idle(AppSession s)
     {
-        using var session = new AppSession();
-        var screen = session.Do("show");
-        Assert.Contains("LoginPage", screen.Split('\n')[0]);
-        Assert.Contains("entry server", screen);
-        Assert.Contains("entry username", screen);
-        Assert.Contains("entry password", screen);
+        foreach (var timer in s.App.Ui.Timers.ToList()) s.App.Ui.Run(timer.Fire);
+        return s.Do("show");
     }
 
     [Fact]
-    public void Logging_in_opens_the_dashboard_with_name_and_depot()
+    public void Logging_in_with_a_remembered_server_opens_the_dashboard_with_name_and_depot()
     {
-        using var session = new AppSession();
-        var screen = session.LogIn();
+        using var s = new AppSession();
+        s.LogIn();
+        s.Do("tap Logout");
+        s.Do("type server http://elsewhere");
+        s.Do("answer " + s.Url);
+        Assert.Contains("entry server: " + s.Url, s.Do("tap lookup"));
+        var screen = s.Do("type password Alice123");
         Assert.Contains("DashboardPage", screen.Split('\n')[0]);
         Assert.Contains("label name: alice", screen);
         Assert.Contains("label depot: SYD", screen);
     }
 
     [Fact]
-    public void A_wrong_password_shows_the_servers_message_and_stays()
+    public void A_forgotten_password_is_reset_with_the_emailed_code_and_the_new_one_logs_in()
     {
-        using var session = new AppSession();
-        var screen = session.LogIn(password: "wrong");
+        using var s = new AppSession();
+        s.Do("type server " + s.Url);
+        s.Do("tap Forgot Password?");
+        s.Do("type username alice");
+        Assert.Contains("label email: alice@alvovo.test", s.Do("tap SEARCH"));
+        var console = Console.Out;
+        var mail = new StringWriter();
+        Console.SetOut(mail);
+        try { Assert.Contains("LoginChangePasswordPage", s.Do("tap RESET PASSWORD").Split('\n')[0]); }
+        finally { Console.SetOut(console); }
+        s.Do("type otp_password " + Regex.Match(mail.ToString(), @"one-time code (\d+)").Groups[1].Value);
+        s.Do("type new_password Newpass99");
+        s.Do("type confirmPassword Newpass99");
+        Assert.Contains("Password reset successful", s.Do("tap UPDATE"));
+        Assert.Contains("DashboardPage", s.LogIn(password: "Newpass99").Split('\n')[0]);
+    }
+
+    [Fact]
+    public void Logging_out_ends_the_session_and_idling_returns_to_login_with_the_expiry_message()
+    {
+        using var s = new AppSession();
+        s.LogIn();
+        Assert.Contains("LoginPage", s.Do("tap Logout").Split('\n')[0]);
+        Assert.DoesNotContain("Expired", Idle(s));
+        s.LogIn();
+        var screen = Idle(s);
+        Assert.Equal("== LoginPage ==  [LoginPage]", screen.Split('\n')[0]);
+        Assert.Contains("dialog: alert [Alert] Your Session Is Expired Due To Inactivity", screen);
+    }
+
+    [Fact]
+    public void A_wrong_password_or_a_user_without_a_depot_stays_on_the_login_page()
+    {
+        using var s = new AppSession();
+        var screen = s.LogIn(password: "wrong");
         Assert.Contains("LoginPage", screen.Split('\n')[0]);
-        Assert.Contains("dialog: alert [Alert]", screen);
+        Assert.Contains("dialog: alert [Alert] Invalid username or password", screen);
+        screen = s.LogIn("bob", "Bob12345");
+        Assert.Contains("LoginPage", screen.Split('\n')[0]);
+        Assert.Contains("Depot Code of the user cannot be null", screen);
+    }
+
+    [Fact]
+    public void A_reset_stops_on_an_empty_server_or_search_an_unknown_user_or_a_weak_password()
+    {
+        using var s = new AppSession();
+        Assert.Contains("Enter server URL", s.Do("tap Forgot Password?"));
+        s.Do("type server " + s.Url);
+        s.Do("tap Forgot Password?");
+        Assert.Contains("Invalid Input", s.Do("tap SEARCH"));
+        s.Do("type username nobody");
+        Assert.Contains("Sorry cannot find your email address", s.Do("tap SEARCH"));
+        s.Do("type username alice");
+        s.Do("tap SEARCH");
+        s.Do("tap RESET PASSWORD");
+        s.Do("type new_password short");
+        var screen = s.Do("tap UPDATE");
+        Assert.Contains("LoginChangePasswordPage", screen.Split('\n')[0]);
+        Assert.Contains("Password must have at least eight characters", screen);
+    }
+
+    [Fact]
+    public void Logging_out_of_a_session_killed_elsewhere_tells_so_and_returns_to_login()
+    {
+        using var s = new AppSession();
+        s.LogIn();
+        s.LogInElsewhere();
+        var screen = s.Do("tap Logout");
+        Assert.Contains("dialog: alert [Error] Session was killed", screen);
+        Assert.Contains("LoginPage", screen.Split('\n')[0]);
     }
 }

@@ -28,6 +28,8 @@ public partial class DashboardPage : ContentPage
     {
         // Logout always returns to the login screen, even when the server log lookup returns null;
         // the session end is only written when the device log exists.
+        try
+        {
         var data = await V7Api.GetDeviceLog(App.DeviceId, App.UserId, App.depotCode, App.Authtoken);
         if (data != null)
         {
@@ -39,7 +41,13 @@ public partial class DashboardPage : ContentPage
                 await V7Api.UpdateLogTable(new LogTable(App.DeviceId, App.UserId, App.depotCode, App.Authtoken));
             }
         }
+        ((App)Application.Current).StopIdleTimer();
         await Navigation.PushAsync(new LoginPage());
+        }
+        catch (Exception ex)
+        {
+            Tools.showErrorInfo(this, ex);
+        }
     }
 
     private async void Loading(object sender, EventArgs args)

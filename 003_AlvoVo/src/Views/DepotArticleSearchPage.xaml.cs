@@ -78,11 +78,11 @@ namespace AlvoVo.Views
 
                 list.ItemsSource = ArticlesGrouped;
 
-                // Stays running if the request throws, because the catch does not reset it.
                 activityIndicator.IsRunning = false;
             }
             catch (Exception ex)
             {
+                activityIndicator.IsRunning = false;
                 Tools.showErrorInfo(this, ex);
             }
 
@@ -112,10 +112,9 @@ namespace AlvoVo.Views
         {
             var items = ArticlesGrouped;
 
-            // Loads the next page only once the first bay group holds more than 10 articles and
-            // its last row appears. Rows in later bays never trigger paging. The indexer throws
-            // when no group exists yet.
-            if (items[0].Count() > 10 && e.Item == items[0].Last())
+            // Loads the next page once more than 10 articles are loaded and the list's last row
+            // (the last bay's last article) appears.
+            if (App._depotArticles.Count() > 10 && e.Item == items.Last().Last())
             {
                 pageNo++;
                 GetArticle();

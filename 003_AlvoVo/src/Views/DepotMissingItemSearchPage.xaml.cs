@@ -52,6 +52,7 @@ public partial class DepotMissingItemSearchPage : ContentPage
         }
         catch (Exception ex)
         {
+            activityIndicator.IsRunning = false;
             Tools.showErrorInfo(this, ex);
         }
     }

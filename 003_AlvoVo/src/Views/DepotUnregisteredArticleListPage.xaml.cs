@@ -28,6 +28,7 @@ public partial class DepotUnregisteredArticleListPage : ContentPage
         }
         catch (Exception ex)
         {
+            activityIndicator.IsRunning = false;
             Tools.showErrorInfo(this, ex);
         }
     }

@@ -78,10 +78,8 @@ public partial class EnquiryPage : ContentPage, BarcodeScanningDeviceListener
                     }
                 }
 
-                // Uses the raw barcode, not articleScan, so any newline is still present in this
-                // call and in the page title data.
-                Oxcconne conData = await V7Api.GetConDetails(barcode);
-                await Navigation.PushAsync(new EnquiryConsignmentViewPage(consignmentArticles, barcode, conData));
+                Oxcconne conData = await V7Api.GetConDetails(articleScan);
+                await Navigation.PushAsync(new EnquiryConsignmentViewPage(consignmentArticles, articleScan, conData));
             }
             else
             {

@@ -41,6 +41,12 @@ public partial class EnquiryStockItemsPage : ContentPage, BarcodeScanningDeviceL
     }
     async void go(object sender, EventArgs args)
     {
+        // Only null is rejected here. An empty string still goes on to the lookup.
+        if (ArticleCode.Text == null)
+        {
+            await DisplayAlert("Alert", "Cannot be empty", "OK");
+            return;
+        }
         // Both buttons are turned back on before the lookup, and performOperation then turns them
         // off again to suit the stage. Scans through OnBarcodeScan skip this step, so they start
         // from whatever state the last lookup left.
@@ -48,12 +54,6 @@ public partial class EnquiryStockItemsPage : ContentPage, BarcodeScanningDeviceL
         foundArticle.Background = Colors.DarkBlue;
         missing.IsEnabled = true;
         missing.Background = Colors.DarkBlue;
-        // Only null is rejected here. An empty string still goes on to the lookup.
-        if (ArticleCode.Text == null)
-        {
-            await DisplayAlert("Alert", "Cannot be empty", "OK");
-            return;
-        }
         performOperation(ArticleCode.Text);
 
     }
@@ -75,6 +75,7 @@ public partial class EnquiryStockItemsPage : ContentPage, BarcodeScanningDeviceL
             if (art == null)
             {
                 await DisplayAlert("Alert", "Does not exist", "OK");
+                missing.IsEnabled = foundArticle.IsEnabled = false;
                 activityIndicator.IsRunning = false;
                 return;
             }
@@ -240,6 +241,7 @@ public partial class EnquiryStockItemsPage : ContentPage, BarcodeScanningDeviceL
         }
         catch (Exception e)
         {
+            activityIndicator.IsRunning = false;
             Tools.showErrorInfo(this, e);
         }
     }
@@ -272,6 +274,7 @@ public partial class EnquiryStockItemsPage : ContentPage, BarcodeScanningDeviceL
         }
         catch (Exception e)
         {
+            activityIndicator.IsRunning = false;
             Tools.showErrorInfo(this, e);
             return;
         }
@@ -316,6 +319,7 @@ public partial class EnquiryStockItemsPage : ContentPage, BarcodeScanningDeviceL
         }
         catch (Exception e)
         {
+            activityIndicator.IsRunning = false;
             Tools.showErrorInfo(this, e);
             return;
         }

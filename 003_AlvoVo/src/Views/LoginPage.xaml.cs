@@ -233,6 +233,7 @@ namespace AlvoVo.Views
             }
             catch (Exception ex)
             {
+                activityIndicator.IsRunning = false;
                 Tools.showErrorInfo(this, ex);
                 logIn.IsEnabled = true;
             }
