@@ -21,7 +21,13 @@ namespace AlvoVo
         /// <summary>The SCAN button: fires the reader as the hardware trigger would.</summary>
         public static void SoftScanTrigger()
         {
-            Service?.SetSoftwareTriggerBool(true);
+            if (Service == null)
+            {
+                // No TalvaVel reader (a Urovo handheld): its scan engine decodes instead.
+                DependencyService.Get<Services.IMAUIScannerManager>()?.StartDecode();
+                return;
+            }
+            Service.SetSoftwareTriggerBool(true);
         }
 
         public void OnDecodeComplete(string barcode)

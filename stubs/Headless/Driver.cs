@@ -29,6 +29,8 @@ public sealed class Driver
         Android.App.Application.Context = new Android.App.Application();
         MainActivity.OnCreate();
         Reader = ReaderService.Create(BarcodeScannerConnector.Callback);
+        // A handheld starts with no reader bound; tests start several in one process.
+        typeof(BarcodeScannerConnector).GetProperty(nameof(BarcodeScannerConnector.Service))!.SetValue(null, null);
         if (manufacturer == "TalvaVel") MainActivity.OnServiceConnected(Reader.Interface);
         Ui = HeadlessApp.Start(MauiApp);
     }

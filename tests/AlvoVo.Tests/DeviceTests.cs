@@ -19,10 +19,12 @@ public class DeviceTests
         Assert.Contains("LoadingSummaryPage", session.Do("tap Finish").Split('\n')[0]);
     }
 
-    [Fact]
-    public void The_trigger_and_the_SCAN_button_show_the_scanned_article_on_the_enquiry_page()
+    [Theory]
+    [InlineData("TalvaVel")]
+    [InlineData("Urovo")]
+    public void The_trigger_and_the_SCAN_button_show_the_scanned_article_on_the_enquiry_page(string manufacturer)
     {
-        using var session = new AppSession();
+        using var session = new AppSession(manufacturer);
         session.LogIn();
         session.Do("tap Enquiry");
         Assert.Contains("label artId: A5001-1", session.Do("scan A5001-1"));

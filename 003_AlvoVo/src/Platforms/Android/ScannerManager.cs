@@ -22,6 +22,12 @@ namespace AlvoVo.Platforms.Android
             remove { broadcastReceived -= value; }
         }
 
+        public ScannerManager()
+        {
+            // Pages that are not Urovo-aware get their scans through the listener from the start.
+            RegisterBroadcastReceiver(ScanManager.ActionDecode);
+        }
+
         public void RegisterBroadcastReceiver(string action)
         {
             // Pages register on every appearance; one registration per action is enough.
@@ -50,7 +56,15 @@ namespace AlvoVo.Platforms.Android
 
         public override void OnReceive(Context context, Intent intent)
         {
-            broadcastReceived?.Invoke(this, intent.GetStringExtra(ScanManager.BarcodeStringTag));
+            var barcode = intent.GetStringExtra(ScanManager.BarcodeStringTag);
+            // A page that does not take the broadcast itself takes the scan as listener, as from the TalvaVel reader.
+            var listener = App.barcodeScanningDeviceListener;
+            if (listener != null && broadcastReceived?.Target != listener)
+            {
+                listener.OnBarcodeScan(barcode);
+                return;
+            }
+            broadcastReceived?.Invoke(this, barcode);
         }
     }
 }
