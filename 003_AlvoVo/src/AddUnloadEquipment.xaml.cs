@@ -65,6 +65,6 @@ public partial class AddUnloadEquipment : ContentPage
 
         }
 
-        await this.Navigation.PushAsync(new UnloadingJobWorkstation());
+        await this.Navigation.PushAsync(new Views.UnloadingManifestEditPage());
     }
 }

@@ -97,6 +97,7 @@ public partial class UnloadingManifestEditPage : ContentPage, BarcodeScanningDev
             }
             else
             {
+                if (App.Rego != oxvveche.Rego) App._oxvcapae = null;
                 App.Rego = oxvveche.Rego;
             }
 
@@ -184,7 +185,7 @@ public partial class UnloadingManifestEditPage : ContentPage, BarcodeScanningDev
             // The vehicle weight is fetched once per rego and then reused from App.
             if (App._oxvcapae is null)
             {
-                App._oxvcapae = await V7Api.GetVehicleWeight(App.Rego);
+                App._oxvcapae = await V7Api.GetVehicleWeight(App._manifestInfoUnload.fleetNo);
             }
 
             List<ArticleTracking>  unloadingUsers = await V7Api.GetUnloadUsersList(App._manifestInfoUnload.docNo);
@@ -276,6 +277,7 @@ public partial class UnloadingManifestEditPage : ContentPage, BarcodeScanningDev
 
                 // Items on the loaded list are not looked up as unmanifested; only barcodes absent
                 // from both lists are checked as unmanifested items that can be marked found.
+                articleCon = null;
                 if (null == App._loadedArticlesListUnload.FirstOrDefault(x => x.ScanId.Equals(barcode)))
                 {
                     articleCon = await V7Api.GetArticlesWithNoManifest(barcode);
@@ -332,8 +334,8 @@ public partial class UnloadingManifestEditPage : ContentPage, BarcodeScanningDev
                 }
                 else
                 {
-                    Consignment consignment = App._UnloadingJob.consignments.FirstOrDefault(x => x.consignmentId == articleCon.Jobid);
-                    if (consignment == null)
+                    Consignment consignment = App._UnloadingJob.consignments.FirstOrDefault(x => x.consignmentId == articleCon?.Jobid);
+                    if (consignment == null && articleCon != null)
                     {
                         consignment = new Consignment();
                         consignment.refNumber = articleCon.Jobref;

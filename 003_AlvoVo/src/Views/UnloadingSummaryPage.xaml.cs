@@ -110,6 +110,7 @@ public partial class UnloadingSummaryPage : ContentPage
             }
             else
             {
+                App._unloadSubmittedSign = null;
                 await Navigation.PushAsync(new UnloadingSignatureUpdatePage());
             }
         }
