@@ -195,6 +195,8 @@ public partial class LoadingManifestEditPage : ContentPage, BarcodeScanningDevic
             }
 
             App._loadedArticlesList = await V7Api.GetLoadedList(App._manifestInfo.docNo);
+            // The job's articles are read again, so those scanned on this page carry the trailer they went on.
+            App._loadingOrUnloadingJob.consignments = (await V7Api.GetLoadingJobData(App._manifestInfo.manNo, App._manifestInfo.docNo)).consignments;
 
             // One entry per loading user. Names come from GetOtp and fall back to the user id when
             // no user is returned.
@@ -305,6 +307,7 @@ public partial class LoadingManifestEditPage : ContentPage, BarcodeScanningDevic
 
     private void OnBroadcastReceived(object sender, string data)
     {
+        isScanning = false;
         validateBarcode(data);
     }
 

@@ -65,6 +65,7 @@ public partial class LoadingManifestListPage : ContentPage
             }
             else
             {
+                App._editManifest = false;
                 await Navigation.PushAsync(new LoadingManifestEditPage());
                 activityIndicator.IsRunning = false;
             }

@@ -58,7 +58,7 @@ public partial class LoadingPhotoTakePage : ContentPage
                         Convert.ToInt32(sourceStream.Length / 1024), "Loading", photoByte)); //save
 
                     // The summary page is pushed as a new page rather than popped back to.
-                    await Navigation.PushAsync(new LoadingSummaryPage());
+                    await Navigation.PushAsync(Summary());
                 }
             }
         }
@@ -68,13 +68,17 @@ public partial class LoadingPhotoTakePage : ContentPage
         }
     }
 
+    // Back to the summary that opened this page: one, two or three trailers.
+    Page Summary() => App._loadedArticlesList.Where(x => x.TrailerNo != null).DistinctBy(x => x.TrailerNo).Count() switch
+        { 2 => new LoadingSummary2TrailerPage(), > 2 => new LoadingSummary3TrailerPage(), _ => new LoadingSummaryPage() };
+
     private async void backButton(object sender, EventArgs args)
     {
-        await Navigation.PushAsync(new LoadingSummaryPage());
+        await Navigation.PushAsync(Summary());
     }
 
     private async void backButtonClicked(object sender, EventArgs args)
     {
-        await Navigation.PushAsync(new LoadingSummaryPage());
+        await Navigation.PushAsync(Summary());
     }
 }

@@ -22,7 +22,7 @@ public partial class LoadingSignatureAddPage : ContentPage
             // Only the first attachment is shown when the manifest already has a signature.
             List<Itgfileattach> data = await V7Api.GetSign(App._manifestInfo.manNo);
 
-            if (data != null)
+            if (data.Count != 0)
             {
                 byte[] imgdata = data[0].File;
 
@@ -46,18 +46,20 @@ public partial class LoadingSignatureAddPage : ContentPage
             Tools.showErrorInfo(this, e);
         }
     }
+    // Back to the summary that opened this page: two trailers, or three.
+    Page Summary() => App._loadedArticlesList.Where(x => x.TrailerNo != null).DistinctBy(x => x.TrailerNo).Count() > 2 ? new LoadingSummary3TrailerPage() : new LoadingSummary2TrailerPage();
     public async void Clear(object sender, EventArgs e)
     {
         DrawView.Clear();
     }
     private async void backButton(System.Object sender, System.EventArgs args)
     {
-        await Navigation.PushAsync(new LoadingSummary2TrailerPage());
+        await Navigation.PushAsync(Summary());
 
     }
     private async void backButtonClicked(System.Object sender, System.EventArgs args)
     {
-        await Navigation.PushAsync(new LoadingSummary2TrailerPage());
+        await Navigation.PushAsync(Summary());
 
     }
     public async void FinalSubmit(object sender, EventArgs e)
@@ -80,7 +82,7 @@ public partial class LoadingSignatureAddPage : ContentPage
         }
         // The page returns to the summary only after a successful upload; a failed upload returns
         // early and keeps the drawing.
-        await Navigation.PushAsync(new LoadingSummary2TrailerPage());
+        await Navigation.PushAsync(Summary());
         DrawView.Clear();
     }
 }

@@ -48,7 +48,7 @@ public partial class LoadingSummary2TrailerPage
         // The page needs at least two distinct TrailerNo values. With fewer, ElementAt(1) throws
         // and the page is never built. Which trailer counts as first follows the order of
         // _loadedArticlesList.
-        var trailers = App._loadedArticlesList.DistinctBy(x => x.TrailerNo);
+        var trailers = App._loadedArticlesList.Where(x => x.TrailerNo != null).DistinctBy(x => x.TrailerNo);
         trail1 = trailers.ElementAt(0);
         trail2 = trailers.ElementAt(1);
 
@@ -100,9 +100,9 @@ public partial class LoadingSummary2TrailerPage
         // The capacity shown comes from the App trailer capacity settings, not from the trailer
         // selected above.
         total_Weight1.Text = $"{"Total Weight:"} {(weight1 + weight3)}/{App._trailer1capacity.MaxWeight} {"kg"}";
-        total_volume1.Text = $"{"Total Volume:"} {volume1}/{App._trailer1capacity.MaxVolume} {"cm3"}";
+        total_volume1.Text = $"{"Total Volume:"} {volume1}/{App._trailer1capacity.MaxVolume} {"m3"}";
         total_Weight2.Text = $"{"Total Weight:"} {(weight2 + weight4)}/{App._trailer2capacity.MaxWeight} {"kg"}";
-        total_volume2.Text = $"{"Total Volume:"} {volume2}/{App._trailer2capacity.MaxVolume} {"cm3"}";
+        total_volume2.Text = $"{"Total Volume:"} {volume2}/{App._trailer2capacity.MaxVolume} {"m3"}";
 
         equipWeight1.Text = $"{weight1} {"kg"}";
         equipWeight2.Text = $"{weight2} {"kg"}";
@@ -149,11 +149,11 @@ public partial class LoadingSummary2TrailerPage
                     return;
                 }
             }
-            // The server must hold a signature for the manifest. A null result means none has been
+            // The server must hold a signature for the manifest. An empty list means none has been
             // captured yet.
             var sign = await V7Api.GetSign(App._manifestInfo.manNo);
 
-            if (sign == null)
+            if (sign.Count == 0)
             {
                 await DisplayAlert("Alert", "Signature is required", "OK");
                 return;
@@ -200,6 +200,7 @@ public partial class LoadingSummary2TrailerPage
     }
     public async void Photo(object sender, EventArgs e)
     {
+        App._photos = await V7Api.GetPhotos(App._manifestInfo.manNo);
         await Navigation.PushAsync(new LoadingPhotoTakePage());
     }
 

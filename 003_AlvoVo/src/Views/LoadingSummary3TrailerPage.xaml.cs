@@ -28,7 +28,7 @@ namespace AlvoVo.Views
             getDGItems();
             // DistinctBy keeps the first entry for each trailer number in list order. ElementAt
             // throws unless there are at least three distinct trailers.
-            var trailers = App._loadedArticlesList.DistinctBy(x => x.TrailerNo);
+            var trailers = App._loadedArticlesList.Where(x => x.TrailerNo != null).DistinctBy(x => x.TrailerNo);
             trail1 = trailers.ElementAt(0);
             trail2 = trailers.ElementAt(1);
             trail3 = trailers.ElementAt(2);
@@ -97,13 +97,13 @@ namespace AlvoVo.Views
             // The shown total is equipment weight plus article weight, for example 37.5 + 200 =
             // 237.5, against the trailer's maximum.
             total_Weight1.Text = $"{"Total Weight:"} {weight1 + weight3}/{App._trailer1capacity.MaxWeight} {"kg"}";
-            total_volume1.Text = $"{"Total Volume:"} {volume1}/{App._trailer1capacity.MaxVolume} {"cm3"}";
+            total_volume1.Text = $"{"Total Volume:"} {volume1}/{App._trailer1capacity.MaxVolume} {"m3"}";
 
             total_Weight2.Text = $"{"Total Weight:"} {weight2 + weight4}/{App._trailer2capacity.MaxWeight} {"kg"}";
-            total_volume2.Text = $"{"Total Volume:"} {volume2}/{App._trailer2capacity.MaxVolume} {"cm3"}";
+            total_volume2.Text = $"{"Total Volume:"} {volume2}/{App._trailer2capacity.MaxVolume} {"m3"}";
 
             trailer_total_Weight.Text = $"{"Total Weight:"} {weight5 + weight6}/{App._trailer3capacity.MaxWeight} {"kg"}";
-            trailer_total_volume.Text = $"{"Total Volume:"} {volume3}/{App._trailer3capacity.MaxVolume} {"cm3"}";
+            trailer_total_volume.Text = $"{"Total Volume:"} {volume3}/{App._trailer3capacity.MaxVolume} {"m3"}";
 
             equipWeight1.Text = $"{weight1} {"kg"}";
             equipWeight2.Text = $"{weight2} {"kg"}";
@@ -156,7 +156,7 @@ namespace AlvoVo.Views
                 // The signature is read back from the server by manifest number. It is captured
                 // through the Signature page, so submitting fails until that page has been used.
                 var signFile = await V7Api.GetSign(App._manifestInfo.manNo);
-                if (signFile == null)
+                if (signFile.Count == 0)
                 {
                     await DisplayAlert("Alert", "Signature is required", "OK");
                     return;
@@ -187,6 +187,7 @@ namespace AlvoVo.Views
 
         public async void Photo(object sender, EventArgs e)
         {
+            App._photos = await V7Api.GetPhotos(App._manifestInfo.manNo);
             await Navigation.PushAsync(new LoadingPhotoTakePage());
         }
         public async void Signature(object sender, EventArgs e)

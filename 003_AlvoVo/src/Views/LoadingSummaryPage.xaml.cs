@@ -270,6 +270,7 @@ public partial class LoadingSummaryPage : ContentPage
             else
             {
                 activityIndicator.IsRunning = false;
+                App._submittedSign = null;
                 await Navigation.PushAsync(new LoadingSignatureUpdatePage());
             }
         }
