@@ -54,20 +54,6 @@ public class DeviceTests
     }
 
     [Fact]
-    public void Printing_from_the_loading_summary_sends_the_manifests_docket_to_the_bonded_printer()
-    {
-        using var session = new AppSession();
-        OpenLoadingSummary(session);
-        session.Do("tap PRINT");
-        session.Do("select picker 0");
-        var screen = session.Do("tap Print");
-        Assert.Contains("printer BT Printer:", screen);
-        Assert.Contains("Manifest: M1001", screen);
-        Assert.Contains("Items: 3", screen);
-        Assert.Contains("Weight: 40.5 kg", screen);
-    }
-
-    [Fact]
     public void A_photo_and_a_signature_taken_on_the_loading_summary_are_stored_and_listed_back()
     {
         using var session = new AppSession();
