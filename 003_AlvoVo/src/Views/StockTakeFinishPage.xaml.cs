@@ -1,4 +1,8 @@
 using AlvoVo.Services;
+using AlvoVo.Resources;
+using AlvoVo.Resources.Translator;
+using AlvoVo.sqlLiteModels;
+using AlvoVo.ViewModels;
 using Microsoft.Maui.Layouts;
 
 namespace AlvoVo.Views

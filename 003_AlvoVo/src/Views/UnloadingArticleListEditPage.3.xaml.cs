@@ -1,5 +1,7 @@
+using AlvoVo.Extensions;
 using AlvoVo.Interfaces;
 using AlvoVo.Services;
+using AlvoVo.ViewModels;
 
 namespace AlvoVo.Views;
 
