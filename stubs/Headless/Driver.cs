@@ -44,6 +44,7 @@ public sealed class Driver
     /// Carries out one command line and returns the screen after it.
     public string Do(string line)
     {
+        Settle();   // what came due while the user was away (a timer, a device) happens first
         var parts = line.Trim().Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
         if (parts.Length == 0) return Screen();
         var verb = parts[0].ToLowerInvariant();

@@ -1,6 +1,8 @@
 // Stand-in for the Android platform under MAUI: the UI thread (a queue that the driver pumps),
-// the window, the handlers and the dialogs, with public MAUI API only.
+// the window, the handlers and the dialogs, with public MAUI API only (but for a look at the
+// dialogs a closed page still waits to show).
 using System.Collections.Concurrent;
+using System.Reflection;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui.Controls.Internals;
 using Microsoft.Maui.Dispatching;
@@ -37,8 +39,15 @@ public sealed class HeadlessApp : SynchronizationContext, IDispatcher, IDispatch
         return ui;
     }
 
+    // Pages that have been on screen. A dialog that a closed page asks for waits for ever, as on a
+    // handheld, and so does the async method that awaits it: those do not keep the UI busy.
+    readonly HashSet<Page> _shown = new();
+    static readonly FieldInfo PendingActions = typeof(Page).GetField("_pendingActions", BindingFlags.NonPublic | BindingFlags.Instance)!;
+    internal void Shown(IView page) { if (page is Page p) _shown.Add(p); }
+    int WaitingForEver() => _shown.Where(p => p.Handler == null).Sum(p => (PendingActions.GetValue(p) as List<Action>)?.Count ?? 0);
+
     /// Runs action on this thread as the UI thread, then runs queued UI work until `until` holds
-    /// (default: nothing queued and no async void method running).
+    /// (default: nothing queued and no async void method running but those waiting for ever).
     public void Run(Action? action = null, Func<bool>? until = null, int timeoutMs = 10000)
     {
         var previous = Current;
@@ -48,7 +57,7 @@ public sealed class HeadlessApp : SynchronizationContext, IDispatcher, IDispatch
         {
             action?.Invoke();
             var end = Environment.TickCount64 + timeoutMs;
-            while (!(until?.Invoke() ?? (_queue.Count == 0 && Volatile.Read(ref _running) == 0)))
+            while (!(until?.Invoke() ?? (_queue.Count == 0 && Volatile.Read(ref _running) <= WaitingForEver())))
                 if (_queue.TryTake(out var work, 20)) work();
                 else if (Environment.TickCount64 > end) throw new TimeoutException("UI still busy after " + timeoutMs + " ms");
         }
@@ -83,9 +92,6 @@ public sealed class HeadlessApp : SynchronizationContext, IDispatcher, IDispatch
     public override void OperationStarted() => Interlocked.Increment(ref _running);
     public override void OperationCompleted() => Interlocked.Decrement(ref _running);
 
-    /// Timers that have been started and not yet fired or stopped; the driver may fire them early.
-    public List<Timer> Timers { get; } = new();
-
     public sealed class Timer(HeadlessApp ui) : IDispatcherTimer
     {
         System.Threading.Timer? _timer;
@@ -93,9 +99,9 @@ public sealed class HeadlessApp : SynchronizationContext, IDispatcher, IDispatch
         public bool IsRepeating { get; set; } = true;
         public bool IsRunning { get; private set; }
         public event EventHandler? Tick;
-        public void Start() { if (IsRunning) return; IsRunning = true; ui.Timers.Add(this); _timer = new(_ => ui.Dispatch(Fire), null, Interval, IsRepeating ? Interval : Timeout.InfiniteTimeSpan); }
-        public void Stop() { IsRunning = false; ui.Timers.Remove(this); _timer?.Dispose(); }
-        public void Fire() { if (!IsRunning) return; if (!IsRepeating) Stop(); Tick?.Invoke(this, EventArgs.Empty); }
+        public void Start() { if (IsRunning) return; IsRunning = true; _timer = new(_ => ui.Dispatch(Fire), null, Interval, IsRepeating ? Interval : Timeout.InfiniteTimeSpan); }
+        public void Stop() { IsRunning = false; _timer?.Dispose(); }
+        void Fire() { if (!IsRunning) return; if (!IsRepeating) Stop(); Tick?.Invoke(this, EventArgs.Empty); }
     }
 }
 
@@ -114,7 +120,11 @@ public class NavigationStub : NavigationViewHandler
         ["RequestNavigation"] = (h, view, request) =>
         {
             var stack = ((NavigationRequest)request!).NavigationStack;
-            foreach (var page in stack) page.ToHandler(h.MauiContext!);
+            foreach (var page in stack)
+            {
+                page.ToHandler(h.MauiContext!);
+                h.MauiContext!.Services.GetRequiredService<HeadlessApp>().Shown(page);
+            }
             view.NavigationFinished(stack);                        // completes PushAsync/PopAsync; fires Appearing, NavigatedTo
         }
     }) { }

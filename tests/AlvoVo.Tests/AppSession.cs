@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using Headless;
 using Microsoft.AspNetCore.Builder;
 
@@ -31,6 +32,27 @@ public sealed class AppSession : IDisposable
         Do("type server " + Url);
         Do("type username " + user);
         return Do("type password " + password);
+    }
+
+    /// <summary>Logs in, then Loading or Unloading, route R100, its first manifest: the workstation.</summary>
+    public string Workstation(string job)
+    {
+        LogIn();
+        Do("tap " + job);
+        Do("type CarrierCode R100");
+        Do("tap GO");
+        return Do("select VehiclesListView 0");
+    }
+
+    /// <summary>The page on top of a screen, e.g. "LoadingSummaryPage" in "== Loading Summary (LoadingSummaryPage) ==  [...]".</summary>
+    public static string PageOf(string screen) => Regex.Match(screen, @"^== (?:.*\()?(\w+)\)? ==").Groups[1].Value;
+
+    /// <summary>A new file holding a 4x3 PNG, as the camera would save it.</summary>
+    public static string PhotoFile()
+    {
+        var file = Path.Combine(Path.GetTempPath(), "alvovo-photo-" + Guid.NewGuid() + ".png");
+        File.WriteAllBytes(file, Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAQAAAADCAIAAAA7ljmRAAAADklEQVR4nGNoQAIMODkAXzYSAY5zHKsAAAAASUVORK5CYII="));
+        return file;
     }
 
     /// <summary>The same user logs in on another device, so the server kills this session.</summary>

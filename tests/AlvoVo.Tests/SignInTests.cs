@@ -5,10 +5,10 @@ namespace AlvoVo.Tests;
 /// <summary>Jobs 1-3: log in, forgot password, log out and the idle timeout.</summary>
 public class SignInTests
 {
-    // Fires the started timers (the idle timer) as if their time had passed.
+    // Leaves the device untouched past the idle timeout, then looks at the screen.
     static string Idle(AppSession s)
     {
-        foreach (var timer in s.App.Ui.Timers.ToList()) s.App.Ui.Run(timer.Fire);
+        Thread.Sleep(AlvoVo.App.IdleTimeout * 3);
         return s.Do("show");
     }
 
@@ -22,7 +22,7 @@ public class SignInTests
         s.Do("answer " + s.Url);
         Assert.Contains("entry server: " + s.Url, s.Do("tap lookup"));
         var screen = s.Do("type password Alice123");
-        Assert.Contains("DashboardPage", screen.Split('\n')[0]);
+        Assert.Equal("DashboardPage", PageOf(screen));
         Assert.Contains("label name: alice", screen);
         Assert.Contains("label depot: SYD", screen);
     }
@@ -38,26 +38,32 @@ public class SignInTests
         var console = Console.Out;
         var mail = new StringWriter();
         Console.SetOut(mail);
-        try { Assert.Contains("LoginChangePasswordPage", s.Do("tap RESET PASSWORD").Split('\n')[0]); }
+        try { Assert.Equal("LoginChangePasswordPage", PageOf(s.Do("tap RESET PASSWORD"))); }
         finally { Console.SetOut(console); }
         s.Do("type otp_password " + Regex.Match(mail.ToString(), @"one-time code (\d+)").Groups[1].Value);
         s.Do("type new_password Newpass99");
         s.Do("type confirmPassword Newpass99");
         Assert.Contains("Password reset successful", s.Do("tap UPDATE"));
-        Assert.Contains("DashboardPage", s.LogIn(password: "Newpass99").Split('\n')[0]);
+        Assert.Equal("DashboardPage", PageOf(s.LogIn(password: "Newpass99")));
     }
 
     [Fact]
     public void Logging_out_ends_the_session_and_idling_returns_to_login_with_the_expiry_message()
     {
         using var s = new AppSession();
-        s.LogIn();
-        Assert.Contains("LoginPage", s.Do("tap Logout").Split('\n')[0]);
-        Assert.DoesNotContain("Expired", Idle(s));
-        s.LogIn();
-        var screen = Idle(s);
-        Assert.Equal("== LoginPage ==  [LoginPage]", screen.Split('\n')[0]);
-        Assert.Contains("dialog: alert [Alert] Your Session Is Expired Due To Inactivity", screen);
+        var timeout = AlvoVo.App.IdleTimeout;
+        AlvoVo.App.IdleTimeout = TimeSpan.FromMilliseconds(200);
+        try
+        {
+            s.LogIn();
+            Assert.Equal("LoginPage", PageOf(s.Do("tap Logout")));
+            Assert.DoesNotContain("Expired", Idle(s));
+            s.LogIn();
+            var screen = Idle(s);
+            Assert.Equal("LoginPage", PageOf(screen));
+            Assert.Contains("dialog: alert [Alert] Your Session Is Expired Due To Inactivity", screen);
+        }
+        finally { AlvoVo.App.IdleTimeout = timeout; }
     }
 
     [Fact]
@@ -65,10 +71,10 @@ public class SignInTests
     {
         using var s = new AppSession();
         var screen = s.LogIn(password: "wrong");
-        Assert.Contains("LoginPage", screen.Split('\n')[0]);
+        Assert.Equal("LoginPage", PageOf(screen));
         Assert.Contains("dialog: alert [Alert] Invalid username or password", screen);
         screen = s.LogIn("bob", "Bob12345");
-        Assert.Contains("LoginPage", screen.Split('\n')[0]);
+        Assert.Equal("LoginPage", PageOf(screen));
         Assert.Contains("Depot Code of the user cannot be null", screen);
     }
 
@@ -87,7 +93,7 @@ public class SignInTests
         s.Do("tap RESET PASSWORD");
         s.Do("type new_password short");
         var screen = s.Do("tap UPDATE");
-        Assert.Contains("LoginChangePasswordPage", screen.Split('\n')[0]);
+        Assert.Equal("LoginChangePasswordPage", PageOf(screen));
         Assert.Contains("Password must have at least eight characters", screen);
     }
 
@@ -99,6 +105,6 @@ public class SignInTests
         s.LogInElsewhere();
         var screen = s.Do("tap Logout");
         Assert.Contains("dialog: alert [Error] Session was killed", screen);
-        Assert.Contains("LoginPage", screen.Split('\n')[0]);
+        Assert.Equal("LoginPage", PageOf(screen));
     }
 }
