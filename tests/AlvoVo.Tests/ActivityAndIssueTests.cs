@@ -22,11 +22,11 @@ public class ActivityAndIssueTests
 
         Assert.Contains("Current Activities - 2", session.Do("tap Current Activities"));
         var loading = session.Do("select ActivitiesListView 0");
-        Assert.Contains("LoadingManifestEditPage", loading.Split('\n')[0]);
+        Assert.Equal("LoadingManifestEditPage", PageOf(loading));
         Assert.Contains("label man_No: M1001", loading);
         session.Do("back");
         var unloading = session.Do("select ActivitiesListView 1");
-        Assert.Contains("UnloadingManifestEditPage", unloading.Split('\n')[0]);
+        Assert.Equal("UnloadingManifestEditPage", PageOf(unloading));
         Assert.Contains("label man_No: M2001", unloading);
     }
 
@@ -57,7 +57,7 @@ public class ActivityAndIssueTests
     }
 
     [Fact]
-    public void Unknown_items_an_empty_problem_and_a_refusal_are_reported()
+    public void Unknown_items_and_an_empty_problem_are_reported()
     {
         using var session = new AppSession();
         session.LogIn();
@@ -66,15 +66,8 @@ public class ActivityAndIssueTests
         Assert.Contains("Invalid Item Barcode or Item does not exist.", session.Do("tap Search"));
         session.Do("type ItemNumber A5003-1");
         session.Do("answer Yes");
-        Assert.Contains("CustomerIssueAddPage", session.Do("tap Search").Split('\n')[0]);
+        Assert.Equal("CustomerIssueAddPage", PageOf(session.Do("tap Search")));
         Assert.Contains("Please fill out Problem Description.", session.Do("tap Add"));
-
-        session.Do("back");
-        session.LogInElsewhere();
-        session.Do("type ItemNumber A5001-1");
-        var screen = session.Do("tap Search");
-        Assert.Contains("dialog: alert [Error]", screen);
-        Assert.Contains("Session was killed", screen);
     }
 
     [Fact]

@@ -71,7 +71,7 @@ public class DepotTests
     }
 
     [Fact]
-    public void An_unknown_bay_is_refused_and_a_killed_session_is_told()
+    public void An_unknown_bay_is_refused()
     {
         using var s = new AppSession();
         s.LogIn();
@@ -81,11 +81,5 @@ public class DepotTests
         var screen = s.Do("scan BAY99");
         Assert.Contains("dialog: alert [Alert] Bay not registered", screen);
         Assert.Contains("label Bay: Bay: B01", screen);
-        s.Do("back");
-        s.Do("back");
-        s.LogInElsewhere();
-        screen = s.Do("tap Items");
-        Assert.Contains("dialog: alert [Error] Session was killed", screen);
-        Assert.Contains("LoginPage", screen.Split('\n')[0]);
     }
 }

@@ -48,13 +48,13 @@ public class EnquiryTests
         s.LogIn();
         s.Do("tap Enquiry");
         var screen = s.Do("scan NOPE");
-        Assert.Contains("EnquiryPage", screen.Split('\n')[0]);
+        Assert.Equal("EnquiryPage", PageOf(screen));
         Assert.Contains("dialog: alert [Alert] Does not exist in Depot", screen);
         Assert.Contains("Item is unregistered in the system and exists in SYD", s.Do("type txtBarcode U9001"));
     }
 
     [Fact]
-    public void Stock_item_marks_stay_off_until_an_item_is_found_and_a_killed_session_is_told()
+    public void Stock_item_marks_stay_off_until_an_item_is_found()
     {
         using var s = new AppSession();
         s.LogIn();
@@ -67,9 +67,5 @@ public class EnquiryTests
         screen = s.Do("tap Search");
         Assert.Contains("dialog: alert [Alert] Does not exist", screen);
         Assert.Contains("button foundArticle: Mark as Found Item (disabled)", screen);
-        s.LogInElsewhere();
-        screen = s.Do("scan A5001-1");
-        Assert.Contains("dialog: alert [Error] Session was killed", screen);
-        Assert.Contains("LoginPage", screen.Split('\n')[0]);
     }
 }

@@ -4,35 +4,12 @@ namespace AlvoVo.Tests;
 /// vehicle TRK100, trailers TRL201, TRL202) at depot SYD, from the route to the submitted manifest's details.</summary>
 public class LoadingTests
 {
-    // A 4x3 PNG, as the camera would save it.
-    static readonly byte[] Png = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAQAAAADCAIAAAA7ljmRAAAADklEQVR4nGNoQAIMODkAXzYSAY5zHKsAAAAASUVORK5CYII=");
-
-    // The page on screen, e.g. "== Loading Summary (LoadingSummaryPage)".
-    static string PageOf(string screen) => screen.Split('\n')[0].Split(" ==")[0];
-
-    // Log in, route R100, pick M1001: the loading workstation.
-    static string Workstation(AppSession s)
-    {
-        s.LogIn();
-        s.Do("tap Loading");
-        s.Do("type CarrierCode R100");
-        s.Do("tap GO");
-        return s.Do("select VehiclesListView 0");
-    }
-
     // Loads the scans given on the workstation and opens the summary they call for.
     static string Summary(AppSession s, params string[] scans)
     {
-        Workstation(s);
+        s.Workstation("Loading");
         foreach (var scan in scans) s.Do("scan " + scan);
         return s.Do("tap Finish");
-    }
-
-    static string PhotoFile()
-    {
-        var file = Path.Combine(Path.GetTempPath(), "alvovo-load-" + Guid.NewGuid() + ".png");
-        File.WriteAllBytes(file, Png);
-        return file;
     }
 
     // Job 4: route or manifest code -> manifest list -> workstation.
@@ -45,7 +22,7 @@ public class LoadingTests
         s.Do("tap Loading");
         Assert.Contains("0: SYD | M1001 | MEL", s.Do("scan M1001"));
         var screen = s.Do("select VehiclesListView 0");
-        Assert.Contains("LoadingManifestEditPage", PageOf(screen));
+        Assert.Equal("LoadingManifestEditPage", PageOf(screen));
         Assert.Contains("label rego_no: TRK100", screen);
         Assert.Contains("button count: 0/3", screen);
     }
@@ -54,7 +31,7 @@ public class LoadingTests
     public void Scanned_articles_are_counted_loaded_on_the_server()
     {
         using var s = new AppSession();
-        Workstation(s);
+        s.Workstation("Loading");
         Assert.Contains("button count: 1/3", s.Do("scan A5001-1"));
         Assert.Contains("button count: 2/3", s.Do("scan A5001-2"));
         Assert.Contains("C5001 | 2/2", s.Do("tap count"));
@@ -64,7 +41,7 @@ public class LoadingTests
     public void An_article_of_a_consignment_on_no_manifest_attaches_the_consignment()
     {
         using var s = new AppSession();
-        Workstation(s);
+        s.Workstation("Loading");
         Assert.Contains("button count: 1/4", s.Do("scan A5003-1"));
         Assert.Contains("C5003 | 1/1", s.Do("tap count"));
     }
@@ -73,7 +50,7 @@ public class LoadingTests
     public void An_unregistered_article_is_loaded_when_the_user_agrees()
     {
         using var s = new AppSession();
-        Workstation(s);
+        s.Workstation("Loading");
         s.Do("answer Yes");
         var screen = s.Do("scan U9001");
         Assert.Contains("Unknown Item. Do you want to load this item?", screen);
@@ -87,12 +64,12 @@ public class LoadingTests
     public void An_article_typed_on_the_add_page_is_loaded_and_listed()
     {
         using var s = new AppSession();
-        Workstation(s);
+        s.Workstation("Loading");
         Assert.Contains("0: C5001 | 0/2", s.Do("tap count"));
         s.Do("tap Add");
         s.Do("type ArticleCode A5001-2");
         var screen = s.Do("tap SUBMIT");
-        Assert.Contains("LoadingManifestEditPage", PageOf(screen));
+        Assert.Equal("LoadingManifestEditPage", PageOf(screen));
         Assert.Contains("button count: 1/3", screen);
         Assert.Contains("C5001 | 1/2", s.Do("tap count"));
     }
@@ -101,7 +78,7 @@ public class LoadingTests
     public void Equipment_quantities_are_loaded_and_listed()
     {
         using var s = new AppSession();
-        Workstation(s);
+        s.Workstation("Loading");
         s.Do("tap count_eq");
         s.Do("tap Add");
         s.Do("tap +");
@@ -118,7 +95,7 @@ public class LoadingTests
     {
         using var s = new AppSession();
         var screen = Summary(s, "A5001-1", "A5002-1");
-        Assert.Contains("LoadingSummaryPage", PageOf(screen));
+        Assert.Equal("LoadingSummaryPage", PageOf(screen));
         Assert.Contains("label: 32.5/8000 kg", screen);
         Assert.Contains("label: 0.15/40.0 m3", screen);
     }
@@ -128,7 +105,7 @@ public class LoadingTests
     {
         using var s = new AppSession();
         var screen = Summary(s, "A5001-1", "TRL201", "A5001-2", "A5002-1");
-        Assert.Contains("LoadingSummary2TrailerPage", PageOf(screen));
+        Assert.Equal("LoadingSummary2TrailerPage", PageOf(screen));
         Assert.Contains("Total Weight: 12.5/8000 kg", screen);
         Assert.Contains("Total Weight: 28.0/12000 kg", screen);
         Assert.Contains("Total Volume: 0.13/60.5 m3", screen);
@@ -139,7 +116,7 @@ public class LoadingTests
     {
         using var s = new AppSession();
         var screen = Summary(s, "A5001-1", "TRL201", "A5001-2", "TRL202", "A5002-1");
-        Assert.Contains("LoadingSummary3TrailerPage", PageOf(screen));
+        Assert.Equal("LoadingSummary3TrailerPage", PageOf(screen));
         Assert.Contains("Total Weight: 12.5/8000 kg", screen);
         Assert.Contains("Total Weight: 8.0/12000 kg", screen);
         Assert.Contains("Total Weight: 20.0/10000 kg", screen);
@@ -155,7 +132,7 @@ public class LoadingTests
         Summary(s, "A5001-1", "TRL201", "A5001-2");
         Assert.Contains("list listTemp: 0 rows", s.Do("tap IMAGES"));
         s.Do("photo " + file);
-        Assert.Contains("LoadingSummary2TrailerPage", PageOf(s.Do("tap camera")));
+        Assert.Equal("LoadingSummary2TrailerPage", PageOf(s.Do("tap camera")));
         Assert.Contains("0: [PNG 4x3]", s.Do("tap IMAGES"));
         File.Delete(file);
     }
@@ -167,9 +144,9 @@ public class LoadingTests
         Summary(s, "A5001-1", "TRL201", "A5001-2", "TRL202", "A5002-1");
         Assert.DoesNotContain("dialog:", s.Do("tap SIGNATURE"));
         s.Do("draw DrawView");
-        Assert.Contains("LoadingSummary3TrailerPage", PageOf(s.Do("tap submit")));
+        Assert.Equal("LoadingSummary3TrailerPage", PageOf(s.Do("tap submit")));
         var screen = s.Do("tap SUBMIT");
-        Assert.Contains("DashboardPage", PageOf(screen));
+        Assert.Equal("DashboardPage", PageOf(screen));
         Assert.Contains("Successfuly saved the transactions", screen);
     }
 
@@ -184,7 +161,7 @@ public class LoadingTests
         s.Do("tap SIGNATURE");
         s.Do("tap CHANGE");
         s.Do("draw DrawView");
-        Assert.Contains("LoadingSummaryPage", PageOf(s.Do("tap submit")));
+        Assert.Equal("LoadingSummaryPage", PageOf(s.Do("tap submit")));
         Assert.Contains("list listTemp: 1 rows", s.Do("tap SIGNATURE"));
         s.Do("answer Yes");
         s.Do("tap ADD");
@@ -204,14 +181,14 @@ public class LoadingTests
         s.Do("tap PRINT");
         s.Do("select picker 0");
         Assert.Contains("Manifest: M1001", s.Do("tap Print"));
-        Assert.Contains("LoadingSummaryPage", PageOf(s.Do("tap <")));
+        Assert.Equal("LoadingSummaryPage", PageOf(s.Do("tap <")));
         var screen = s.Do("tap SUBMIT");
-        Assert.Contains("DashboardPage", PageOf(screen));
+        Assert.Equal("DashboardPage", PageOf(screen));
         Assert.Contains("Successfuly saved the transactions", screen);
         s.Do("tap Loading");
         s.Do("type CarrierCode R100");
         s.Do("tap GO");
-        Assert.Contains("LoadingManifestDetailsPage", PageOf(s.Do("select VehiclesListView 0")));
+        Assert.Equal("LoadingManifestDetailsPage", PageOf(s.Do("select VehiclesListView 0")));
     }
 
     // Job 7: a submitted manifest's details.
@@ -221,7 +198,7 @@ public class LoadingTests
     {
         using var s = new AppSession();
         var file = PhotoFile();
-        Workstation(s);
+        s.Workstation("Loading");
         s.Do("scan A5001-1");
         s.Do("scan TRL201");
         s.Do("scan A5001-2");
@@ -266,7 +243,7 @@ public class LoadingTests
     public void A_declined_unknown_barcode_and_a_repeated_article_load_nothing()
     {
         using var s = new AppSession();
-        Workstation(s);
+        s.Workstation("Loading");
         var screen = s.Do("scan ZZZ999");                  // unanswered: No
         Assert.Contains("Unknown Item. Do you want to load this item?", screen);
         Assert.Contains("button count: 0/3", screen);
@@ -306,14 +283,14 @@ public class LoadingTests
         s.Do("tap <");
         s.Do("scan TRL201");
         s.Do("scan A5001-2");
-        Assert.Contains("LoadingSummary2TrailerPage", PageOf(s.Do("tap Finish")));
+        Assert.Equal("LoadingSummary2TrailerPage", PageOf(s.Do("tap Finish")));
         Assert.Contains("Signature is required", s.Do("tap SUBMIT"));
         s.Do("back");
         s.Do("scan TRL202");
         s.Do("scan A5002-1");
-        Assert.Contains("LoadingSummary3TrailerPage", PageOf(s.Do("tap Finish")));
+        Assert.Equal("LoadingSummary3TrailerPage", PageOf(s.Do("tap Finish")));
         var screen = s.Do("tap SUBMIT");
         Assert.Contains("Signature is required", screen);
-        Assert.Contains("LoadingSummary3TrailerPage", PageOf(screen));
+        Assert.Equal("LoadingSummary3TrailerPage", PageOf(screen));
     }
 }

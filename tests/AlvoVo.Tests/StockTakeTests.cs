@@ -19,7 +19,7 @@ public class StockTakeTests
 
         session.Do("answer Yes");
         var summary = session.Do("tap Finish");
-        Assert.Contains("StockTake3", summary.Split('\n')[0]);
+        Assert.Equal("StockTake3", PageOf(summary));
         Assert.Contains("Missing - 6", summary);
         Assert.Contains("0: A5001-1 | 1", summary);
         Assert.Contains("0: A5001-2 | Bay: B01 | Consignment: 5001", summary);
@@ -33,7 +33,7 @@ public class StockTakeTests
     }
 
     [Fact]
-    public void Unknown_and_repeated_scans_and_a_refused_list_are_reported()
+    public void Unknown_and_repeated_scans_and_a_killed_session_are_reported()
     {
         using var session = new AppSession();
         session.LogIn();
@@ -44,11 +44,9 @@ public class StockTakeTests
         session.Do("scan A5001-1");
         Assert.Contains("Item is already scanned", session.Do("scan A5001-1"));
 
-        session.Do("back");
-        session.Do("back");
-        session.LogInElsewhere();
-        var screen = session.Do("tap Stocktake");
-        Assert.Contains("dialog: alert [Error]", screen);
-        Assert.Contains("Session was killed", screen);
+        session.LogInElsewhere();                          // the older page reads it through V6Api
+        var screen = session.Do("scan A5001-2");
+        Assert.Contains("dialog: alert [Error] Session was killed", screen);
+        Assert.Equal("LoginPage", PageOf(screen));
     }
 }

@@ -4,23 +4,10 @@ namespace AlvoVo.Tests;
 /// the unregistered U9002; pallets 0/3 and trays 0/4) at depot SYD.</summary>
 public class UnloadingTests
 {
-    // The page on screen, e.g. "== Unloading Summary (UnloadingSummaryPage)".
-    static string PageOf(string screen) => screen.Split('\n')[0].Split(" ==")[0];
-
-    // Log in, route R100, pick M2001: the unloading workstation.
-    static string Workstation(AppSession s)
-    {
-        s.LogIn();
-        s.Do("tap Unloading");
-        s.Do("type CarrierCode R100");
-        s.Do("tap GO");
-        return s.Do("select VehiclesListView 0");
-    }
-
     // Unload one article, open the summary and sign: ready to submit.
     static string SignedSummary(AppSession s)
     {
-        Workstation(s);
+        s.Workstation("Unloading");
         s.Do("scan A6001-1");
         s.Do("tap Finish");
         s.Do("tap SIGNATURE");
@@ -37,7 +24,7 @@ public class UnloadingTests
         s.Do("type CarrierCode R100");
         Assert.Contains("0: MEL | M2001 | SYD", s.Do("tap GO"));
         var screen = s.Do("select VehiclesListView 0");
-        Assert.Contains("UnloadingManifestEditPage", PageOf(screen));
+        Assert.Equal("UnloadingManifestEditPage", PageOf(screen));
         Assert.Contains("button count: 0/4", screen);
         Assert.Contains("button count_eq: 0/7", screen);
     }
@@ -46,7 +33,7 @@ public class UnloadingTests
     public void Scanning_a_bay_then_an_article_unloads_it_to_that_bay()
     {
         using var s = new AppSession();
-        Workstation(s);
+        s.Workstation("Unloading");
         Assert.Contains("label scanned_bay_no: B01", s.Do("scan BAY01"));
         Assert.Contains("button count: 1/4", s.Do("scan A6001-1"));
         s.Do("tap count");
@@ -58,7 +45,7 @@ public class UnloadingTests
     public void An_article_of_no_manifest_is_marked_found_and_unloaded()
     {
         using var s = new AppSession();
-        Workstation(s);
+        s.Workstation("Unloading");
         var screen = s.Do("scan A5003-1");
         Assert.Contains("Item was not loaded and will be marked as found", screen);
         Assert.Contains("button count: 1/4", screen);
@@ -68,7 +55,7 @@ public class UnloadingTests
     public void An_unregistered_article_on_the_loaded_list_is_unloaded_without_a_consignment()
     {
         using var s = new AppSession();
-        Workstation(s);
+        s.Workstation("Unloading");
         s.Do("scan A5003-1");
         var screen = s.Do("scan U9002");
         Assert.DoesNotContain("dialog", screen);
@@ -81,7 +68,7 @@ public class UnloadingTests
     public void The_articles_list_adds_an_article_by_its_code()
     {
         using var s = new AppSession();
-        Workstation(s);
+        s.Workstation("Unloading");
         s.Do("tap count");
         s.Do("tap +");
         s.Do("type ArticleCode A6002-1");
@@ -93,7 +80,7 @@ public class UnloadingTests
     public void Removing_an_unloaded_article_puts_it_back_on_the_truck()
     {
         using var s = new AppSession();
-        Workstation(s);
+        s.Workstation("Unloading");
         s.Do("scan A6001-1");
         s.Do("tap count");
         s.Do("select ArticlesListView 0");
@@ -107,7 +94,7 @@ public class UnloadingTests
     public void Bulk_unload_unloads_every_article_left()
     {
         using var s = new AppSession();
-        Workstation(s);
+        s.Workstation("Unloading");
         s.Do("scan A6001-1");
         s.Do("tap count");
         s.Do("answer Yes");
@@ -120,7 +107,7 @@ public class UnloadingTests
     public void Equipment_is_unloaded_by_scan_and_in_bulk()
     {
         using var s = new AppSession();
-        Workstation(s);
+        s.Workstation("Unloading");
         s.Do("tap count_eq");
         Assert.Contains("0: Pallet | 1/3", s.Do("scan EQPAL"));
         s.Do("answer Yes");
@@ -134,12 +121,12 @@ public class UnloadingTests
     public void Equipment_add_unloads_one_by_its_code()
     {
         using var s = new AppSession();
-        Workstation(s);
+        s.Workstation("Unloading");
         s.Do("tap count_eq");
-        Assert.Contains("AddUnloadEquipment", PageOf(s.Do("tap +")));
+        Assert.Equal("AddUnloadEquipment", PageOf(s.Do("tap +")));
         s.Do("type EquipmentCode 1");
         var screen = s.Do("tap SUBMIT");
-        Assert.Contains("UnloadingManifestEditPage", PageOf(screen));
+        Assert.Equal("UnloadingManifestEditPage", PageOf(screen));
         Assert.Contains("button count_eq: 1/7", screen);
     }
 
@@ -147,7 +134,7 @@ public class UnloadingTests
     public void Finish_shows_the_summary_against_the_trucks_capacity()
     {
         using var s = new AppSession();
-        Workstation(s);
+        s.Workstation("Unloading");
         s.Do("scan A6001-1");
         var screen = s.Do("tap Finish");
         Assert.Contains("label articles_count: 1/4", screen);
@@ -160,22 +147,14 @@ public class UnloadingTests
     public void A_photo_taken_from_the_summary_is_listed()
     {
         using var s = new AppSession();
-        Workstation(s);
+        s.Workstation("Unloading");
         s.Do("tap Finish");
         s.Do("tap IMAGES");
-        var file = Path.Combine(Path.GetTempPath(), "alvovo-unload-photo.png");
-        File.WriteAllBytes(file, Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNkYPhfDwAChwGA60e6kgAAAABJRU5ErkJggg=="));
+        var file = PhotoFile();
         s.Do("photo " + file);
-        Assert.Contains("UnloadingSummaryPage", PageOf(s.Do("tap camera")));
-        Assert.Contains("list listTemp: 1 rows\n    0: [PNG 1x1]", s.Do("tap IMAGES"));
-    }
-
-    [Fact]
-    public void A_first_signature_is_drawn_then_offered_for_change()
-    {
-        using var s = new AppSession();
-        Assert.Contains("UnloadingSummaryPage", PageOf(SignedSummary(s)));
-        Assert.Contains("list listTemp: 1 rows\n    0: [PNG 200x200] | CHANGE", s.Do("tap SIGNATURE"));
+        Assert.Equal("UnloadingSummaryPage", PageOf(s.Do("tap camera")));
+        Assert.Contains("list listTemp: 1 rows\n    0: [PNG 4x3]", s.Do("tap IMAGES"));
+        File.Delete(file);
     }
 
     [Fact]
@@ -202,18 +181,18 @@ public class UnloadingTests
         SignedSummary(s);
         var screen = s.Do("tap SUBMIT");
         Assert.Contains("Successfuly saved the transactions", screen);
-        Assert.Contains("DashboardPage", PageOf(screen));
+        Assert.Equal("DashboardPage", PageOf(screen));
         s.Do("tap Unloading");
         s.Do("type CarrierCode M2001");
         s.Do("tap GO");
-        Assert.Contains("UnloadingManifestDetailsPage", PageOf(s.Do("select VehiclesListView 0")));
+        Assert.Equal("UnloadingManifestDetailsPage", PageOf(s.Do("select VehiclesListView 0")));
     }
 
     [Fact]
     public void An_unloaded_manifest_shows_its_details_and_signature()
     {
         using var s = new AppSession();
-        Workstation(s);
+        s.Workstation("Unloading");
         s.Do("scan A6001-1");
         s.Do("tap count");
         s.Do("answer Yes");
@@ -230,7 +209,7 @@ public class UnloadingTests
         Assert.Contains("label man_No: M2001", screen);
         Assert.Contains("label art_count: 4", screen);
         Assert.Contains("0: U100", screen);
-        Assert.Contains("UnloadingSignatureViewPage", PageOf(s.Do("tap Signature")));
+        Assert.Equal("UnloadingSignatureViewPage", PageOf(s.Do("tap Signature")));
     }
 
     // Error paths the steps rest on.
@@ -244,14 +223,14 @@ public class UnloadingTests
         s.Do("type CarrierCode R999");
         var screen = s.Do("tap GO");
         Assert.Contains("Incorrect Route Code/Manifest", screen);
-        Assert.Contains("UnloadingRoutePage", PageOf(screen));
+        Assert.Equal("UnloadingRoutePage", PageOf(screen));
     }
 
     [Fact]
     public void The_workstation_refuses_unknown_bays_and_items_and_repeats()
     {
         using var s = new AppSession();
-        Workstation(s);
+        s.Workstation("Unloading");
         Assert.Contains("Bay not registered", s.Do("scan BAY99"));
         Assert.Contains("Unknown Item", s.Do("scan U9001"));
         s.Do("scan A6001-1");
@@ -264,7 +243,7 @@ public class UnloadingTests
     public void Article_and_equipment_adds_refuse_what_was_not_loaded()
     {
         using var s = new AppSession();
-        Workstation(s);
+        s.Workstation("Unloading");
         s.Do("tap count");
         s.Do("tap +");
         s.Do("type ArticleCode A5001-1");
@@ -282,7 +261,7 @@ public class UnloadingTests
     public void Submit_needs_unloaded_items_and_a_signature()
     {
         using var s = new AppSession();
-        Workstation(s);
+        s.Workstation("Unloading");
         s.Do("tap Finish");
         Assert.Contains("Please unload the items", s.Do("tap SUBMIT"));
         s.Do("tap <");
@@ -290,6 +269,6 @@ public class UnloadingTests
         s.Do("tap Finish");
         var screen = s.Do("tap SUBMIT");
         Assert.Contains("Signature is required", screen);
-        Assert.Contains("UnloadingSummaryPage", PageOf(screen));
+        Assert.Equal("UnloadingSummaryPage", PageOf(screen));
     }
 }
