@@ -57,10 +57,9 @@ public class HandheldDeviceInfo : IDeviceInfo
 }
 public class HandheldConnectivity : IConnectivity
 {
-    public NetworkAccess NetworkAccess { get; set; } = NetworkAccess.Internet;
+    public NetworkAccess NetworkAccess => NetworkAccess.Internet;
     public IEnumerable<ConnectionProfile> ConnectionProfiles => new[] { ConnectionProfile.WiFi };
-    public event EventHandler<ConnectivityChangedEventArgs>? ConnectivityChanged;
-    public void Set(NetworkAccess access) { NetworkAccess = access; ConnectivityChanged?.Invoke(this, new(access, ConnectionProfiles)); }
+    public event EventHandler<ConnectivityChangedEventArgs>? ConnectivityChanged { add { } remove { } }   // the network never changes
 }
 public class TempFileSystem : IFileSystem
 {

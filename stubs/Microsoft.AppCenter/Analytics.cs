@@ -1,10 +1,8 @@
 // Stand-in for Microsoft.AppCenter.Analytics: there is no AppCenter service here, so a session
-// start is only counted.
+// start goes nowhere.
 namespace Microsoft.AppCenter.Analytics;
 
 public static class Analytics
 {
-    public static int SessionsStarted { get; private set; }
-
-    public static void StartSession() => SessionsStarted++;
+    public static void StartSession() { }
 }

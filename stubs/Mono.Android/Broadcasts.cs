@@ -42,8 +42,6 @@ namespace Android.Content
             return null;
         }
 
-        public void UnregisterReceiver(BroadcastReceiver? receiver) => receivers.RemoveAll(r => r.Receiver == receiver);
-
         // As on Android, the receivers get the broadcast later, on the main thread (the sender's
         // synchronization context), not inside this call.
         public void SendBroadcast(Intent? intent)

@@ -15,8 +15,6 @@ public class ScanManager
 
     public bool OpenScanner() => engine.Open = true;
 
-    public bool CloseScanner() => engine.Open = false;
-
     public bool StartDecode() => engine.Decode();
 
     public bool StopDecode() => true;

@@ -7,7 +7,7 @@ public class UrovoDevice
 {
     // Type Allocation Code the IMEIs start with (it names the model); the rest comes from the serial.
     const string Tac = "86712305";
-    long clockOffset;
+    long clockOffset;   // the device clock's lead on UTC, in ms; setCurrentTime moves it
     readonly Dictionary<string, string?> settings = new();
 
     public UrovoDevice(string serial) => Serial = serial;
@@ -16,9 +16,6 @@ public class UrovoDevice
     public static UrovoDevice Current { get; set; } = new UrovoDevice("DT50A0714523");
 
     public string Serial { get; }
-
-    /// <summary>The device clock in ms since 1970; setCurrentTime moves it.</summary>
-    public long CurrentTimeMillis => DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() + clockOffset;
 
     // IMEI = TAC + 6-digit serial number + Luhn check digit. Slot 1 has the next serial number.
     public string? getImei(int slotId)

@@ -1,6 +1,6 @@
 // Stands in for the REST backend's endpoints: each route that a V7Api or V6Api method called by a
-// page uses (verb + path as V7Api builds it; see shared/gaps/models-api-server.md C and E), doing
-// its work on the in-memory tables. Not found is null, lists are never null.
+// page uses (verb + path as V7Api builds it, query values as it sends them), doing its work on the
+// in-memory tables. Not found is a 200 reply of null, lists are never null.
 using System.Text.Json.Nodes;
 
 namespace Server;

@@ -1,8 +1,6 @@
 using AlvoVo.Models;
-using AlvoVo.Utils;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using System.Text;
 
 namespace AlvoVo.RestApi
 {
@@ -107,14 +105,14 @@ namespace AlvoVo.RestApi
         {
             const string apiEndpoint = "Login/UpdateLastLogin";
             var data = JsonConvert.SerializeObject(igxxusere);
-            await Put(apiEndpoint, data);
+            await V7Api.Put(apiEndpoint, data);
             return true;
         });
 
         public Task<JArray> GetIssueTypeList() => Call(async () =>
         {
             const string apiEndpoint = "issues/GetIssueTypeList";
-            var json = await Get(apiEndpoint);
+            var json = await V7Api.Get(apiEndpoint);
             return JsonConvert.DeserializeObject<JArray>(json);
         });
 
@@ -132,44 +130,6 @@ namespace AlvoVo.RestApi
             {
                 throw new Exception("Session was killed");
             }
-        }
-
-        static async Task<string> Get(string apiEndpoint)
-        {
-            if (!Tools.hasInternetAccess())
-            {
-                throw new Exception("No internet access");
-            }
-            var client = new HttpClient();
-            var uri = V7Api.apiUrl + apiEndpoint + "?AuthToken=" + App.Authtoken;
-            var response = await client.GetAsync(uri);
-            return await readResponseMessageOrException(response);
-        }
-
-        static async Task<string> Put(string apiEndpoint, string body)
-        {
-            if (!Tools.hasInternetAccess())
-            {
-                throw new Exception("No internet access");
-            }
-            var client = new HttpClient();
-            var uri = V7Api.apiUrl + apiEndpoint + "?AuthToken=" + App.Authtoken;
-            var content = new StringContent(body, Encoding.UTF8, "application/json");
-            var response = await client.PutAsync(uri, content);
-            return await readResponseMessageOrException(response);
-        }
-
-        static async Task<string> readResponseMessageOrException(HttpResponseMessage response)
-        {
-            if (response.IsSuccessStatusCode)
-                return await response.Content.ReadAsStringAsync();
-
-            var errorString = "Status code:" + ((int)response.StatusCode).ToString() + " " + response.StatusCode.ToString() + "\n" + response.RequestMessage.RequestUri.ToString();
-            if (!Tools.isEmpty(response.ReasonPhrase))
-            {
-                errorString = errorString + "\n" + "Reason:" + response.ReasonPhrase;
-            }
-            throw new Exception(errorString);
         }
     }
 }

@@ -932,7 +932,7 @@ namespace AlvoVo.RestApi
             return JsonConvert.DeserializeObject<HttpResponseMessage>(json);
         }
 
-        static async Task<string> Get(string apiEndpoint)
+        internal static async Task<string> Get(string apiEndpoint)
         {
 
             if (!Tools.hasInternetAccess())
@@ -1011,7 +1011,7 @@ namespace AlvoVo.RestApi
             return await readResponseMessageOrException(response);
         }
 
-        static async Task<string> Put(string apiEndpoint, string body)
+        internal static async Task<string> Put(string apiEndpoint, string body)
         {
             if (!Tools.hasInternetAccess())
             {

@@ -248,6 +248,7 @@ public partial class LoadingSummaryPage : ContentPage
         }
         catch (Exception ex)
         {
+            activityIndicator.IsRunning = false;
             Tools.showErrorInfo(this, ex);
             return;
         }
@@ -276,6 +277,7 @@ public partial class LoadingSummaryPage : ContentPage
         }
         catch (Exception ex)
         {
+            activityIndicator.IsRunning = false;
             Tools.showErrorInfo(this, ex);
             return;
         }

@@ -90,6 +90,7 @@ public partial class UnloadingSummaryPage : ContentPage
         }
         catch (Exception ex)
         {
+            activityIndicator.IsRunning = false;
             Tools.showErrorInfo(this, ex);
             return;
         }
@@ -116,6 +117,7 @@ public partial class UnloadingSummaryPage : ContentPage
         }
         catch (Exception ex)
         {
+            activityIndicator.IsRunning = false;
             Tools.showErrorInfo(this, ex);
         }
     }

@@ -1,5 +1,6 @@
-// The TalvaVel vendor classes IBarcodeReaderServiceInterface names (parameter and result types of
-// its methods). The binding came without them; none of their members is called, so each is empty.
+// Stand-in for the TalvaVel barcode SDK's classes that IBarcodeReaderServiceInterface names
+// (parameter and result types of its methods); 001 compiles this file with its binding. The
+// binding came without them; none of their members is called, so each is empty.
 namespace Com.Talvavel.Barcode
 {
 	public class DataFormattingRule : Java.Lang.Object { }
