@@ -80,9 +80,9 @@ public partial class AddArticle : ContentPage, BarcodeScanningDeviceListener
                 return;
             }
         }
-        // Entry.Text can be null if the field is cleared, and Equals would then throw. Only an
+        // Entry.Text can be null if the field is cleared, so null is treated as empty. Only an
         // exact empty string is caught here, so a barcode of spaces goes on to the server.
-        string article_barcode = ArticleCode.Text;
+        string article_barcode = ArticleCode.Text ?? "";
 
         if (article_barcode.Equals(""))
         {
@@ -128,7 +128,27 @@ public partial class AddArticle : ContentPage, BarcodeScanningDeviceListener
                     // If the barcode has no manifest-free article, it is looked up across all scan
                     // types. Only ScanCode and PreScan events may be attached; any other type is
                     // rejected with its name shown.
-                    articleCon = await new V6Api().GetArticlesWithAllScanType(article_barcode);
+                    try
+                    {
+                        articleCon = await new V6Api().GetArticlesWithAllScanType(article_barcode);
+                    }
+                    catch (Exception ex)
+                    {
+                        //Return from previous page if the session was killed
+                        if (ex.Message == "Session was killed")
+                        {
+                            await DisplayAlert("Error", "Session was killed", "OK");
+                            activityIndicator.IsRunning = false;
+                            await Navigation.PushAsync(new LoginPage());
+                            return;
+                        }
+                        else
+                        {
+                            await DisplayAlert("Error", "Something went wrong with the server. Please try again later", "OK");
+                            activityIndicator.IsRunning = false;
+                            return;
+                        }
+                    }
                     if (articleCon != null)
                     {
                         if (articleCon.Eventtype != "ScanCode" && articleCon.Eventtype != "PreScan")
@@ -263,8 +283,10 @@ public partial class AddArticle : ContentPage, BarcodeScanningDeviceListener
                 else
                 {
                     // The barcode belongs to nothing attachable. The connote lookup decides which
-                    // warning sound and question follow. This call sits outside any try, so a
-                    // server error here is not caught on this page.
+                    // warning sound and question follow. A server error here is handled like the
+                    // other calls on this page.
+                    try
+                    {
                     if (await new V6Api().GetConDetails(article_barcode) != null)
                     {
                         IAudioManager audioManager = AudioManager.Current;
@@ -302,6 +324,24 @@ public partial class AddArticle : ContentPage, BarcodeScanningDeviceListener
                         }
                         else
                         {
+                            activityIndicator.IsRunning = false;
+                            return;
+                        }
+                    }
+                    }
+                    catch (Exception ex)
+                    {
+                        //Return from previous page if the session was killed
+                        if (ex.Message == "Session was killed")
+                        {
+                            await DisplayAlert("Error", "Session was killed", "OK");
+                            activityIndicator.IsRunning = false;
+                            await Navigation.PushAsync(new LoginPage());
+                            return;
+                        }
+                        else
+                        {
+                            await DisplayAlert("Error", "Something went wrong with the server. Please try again later", "OK");
                             activityIndicator.IsRunning = false;
                             return;
                         }
