@@ -193,7 +193,7 @@ namespace AlvoVo
                     Equipment eqp = App._equipments.FirstOrDefault(x => x.Code.ToString().Equals(eq.EquipmentCode));
 
                     eq.EquipmentName = eqp.Name;
-                    eq.EquipmentWeight = eqp.Weight;
+                    eq.EquipmentWeight = eqp.Weight * eq.QuantityLoaded;
                 }
                 // The freshly loaded lines replace the cached job list, so the lookups below use
                 // the server's state.
@@ -205,12 +205,14 @@ namespace AlvoVo
                     {
                         await DisplayAlert("Error", "Session was killed", "OK");
                         activityIndicator.IsRunning = false;
+                        btn.IsEnabled = true;
                         await Navigation.PushAsync(new LoginPage());
                         return;
                     }
 
                 await DisplayAlert("Error", "Something went wrong with the server. Please try again later", "OK");
                 activityIndicator.IsRunning = false;
+                btn.IsEnabled = true;
                 return;
             }
 
@@ -247,6 +249,7 @@ namespace AlvoVo
                 _ = exxx;
                 await DisplayAlert("Error", "Something went wrong with the server. Please try again later", "OK");
                 activityIndicator.IsRunning = false;
+                btn.IsEnabled = true;
                 return;
             }
 
@@ -275,12 +278,14 @@ namespace AlvoVo
                     {
                         await DisplayAlert("Error", "Session was killed", "OK");
                         activityIndicator.IsRunning = false;
+                        btn.IsEnabled = true;
                         await Navigation.PushAsync(new LoginPage());
                         return;
                     }
 
                     await DisplayAlert("Error", "Something went wrong with the server. Please try again later", "OK");
                     activityIndicator.IsRunning = false;
+                    btn.IsEnabled = true;
                     return;
                 }
                 // The depot row shown on screen takes the manifest total, so both views show the
@@ -314,12 +319,14 @@ namespace AlvoVo
                     {
                         await DisplayAlert("Error", "Session was killed", "OK");
                         activityIndicator.IsRunning = false;
+                        btn.IsEnabled = true;
                         await Navigation.PushAsync(new LoginPage());
                         return;
                     }
 
                     await DisplayAlert("Error", "Something went wrong with the server. Please try again later", "OK");
                     activityIndicator.IsRunning = false;
+                    btn.IsEnabled = true;
                     return;
                 }
                 // A newly added line always starts the depot row at 1.
@@ -385,7 +392,7 @@ namespace AlvoVo
                     Equipment eqp = App._equipments.FirstOrDefault(x => x.Code.ToString().Equals(eq.EquipmentCode));
 
                     eq.EquipmentName = eqp.Name;
-                    eq.EquipmentWeight = eqp.Weight;
+                    eq.EquipmentWeight = eqp.Weight * eq.QuantityLoaded;
                 }
                 App._loadingOrUnloadingJob.equipmentsList = equipmentsLoaded;
             }
@@ -395,12 +402,14 @@ namespace AlvoVo
                     {
                         await DisplayAlert("Error", "Session was killed", "OK");
                         activityIndicator.IsRunning = false;
+                        btn.IsEnabled = true;
                         await Navigation.PushAsync(new LoginPage());
                         return;
                     }
 
                 await DisplayAlert("Error", "Something went wrong with the server. Please try again later", "OK");
                 activityIndicator.IsRunning = false;
+                btn.IsEnabled = true;
                 return;
             }
 
@@ -428,7 +437,8 @@ namespace AlvoVo
             {
                 // Removing a unit returns one unit to depot stock before the manifest is changed.
                 DepotEquipment depotEquipment = new DepotEquipment("", App.depotCode, null, null, equip.EquipmentCode, 1);
-                await api.AddDepotEquipments(depotEquipment);
+                if (equipmentTrans != null)
+                    await api.AddDepotEquipments(depotEquipment);
             }
             catch(Exception exxxx)
             {
@@ -436,12 +446,14 @@ namespace AlvoVo
                     {
                         await DisplayAlert("Error", "Session was killed", "OK");
                         activityIndicator.IsRunning = false;
+                        btn.IsEnabled = true;
                         await Navigation.PushAsync(new LoginPage());
                         return;
                     }
 
                 await DisplayAlert("Error", "Something went wrong with the server. Please try again later", "OK");
                 activityIndicator.IsRunning = false;
+                btn.IsEnabled = true;
                 return;
             }
 
@@ -479,12 +491,14 @@ namespace AlvoVo
                     {
                         await DisplayAlert("Error", "Session was killed", "OK");
                         activityIndicator.IsRunning = false;
+                        btn.IsEnabled = true;
                         await Navigation.PushAsync(new LoginPage());
                         return;
                     }
 
                     await DisplayAlert("Error", "Something went wrong with the server. Please try again later", "OK");
                     activityIndicator.IsRunning = false;
+                    btn.IsEnabled = true;
                     return;
                 }
             }
