@@ -40,7 +40,7 @@ public partial class AddUnloadEquipment : ContentPage
         // At the loaded count nothing more can be unloaded; the tap is ignored without a message.
         if(getEquipmentTrans.QuantityLoaded == getEquipmentTrans.QuantityUnloaded) { return; }
 
-        // Incremented before the server call, so if the call throws, the local count stays raised.
+        // Incremented before the server call; if the call throws, the increment is undone below.
         getEquipmentTrans.QuantityUnloaded += 1;
 
 
@@ -60,6 +60,7 @@ public partial class AddUnloadEquipment : ContentPage
         }
         catch (Exception ex)
         {
+           getEquipmentTrans.QuantityUnloaded -= 1;
            await DisplayAlert("Error", "Something went wrong with the server. Please try again later", "OK");
             return;
 
