@@ -70,6 +70,12 @@ public partial class ArticleDetails : ContentPage, BarcodeScanningDeviceListener
             return;
         }
         
+        if (App.bay == null)
+        {
+            await DisplayAlert("Alert", "Please scan the bay barcode", "OK");
+            activityIndicator.IsRunning = false;
+            return;
+        }
         msg1 = "Do you want to move the item to " + App.bay;
         var answer = await DisplayAlert("Alert", msg1, "Yes", "No");
         if (!answer)

@@ -81,5 +81,7 @@ public class DepotTests
         var screen = s.Do("scan BAY99");
         Assert.Contains("dialog: alert [Alert] Bay not registered", screen);
         Assert.Contains("label Bay: Bay: B01", screen);
+        // With no bay accepted yet, any other code asks for the bay instead of offering a move.
+        Assert.Contains("dialog: alert [Alert] Please scan the bay barcode", s.Do("scan A5001-1"));
     }
 }

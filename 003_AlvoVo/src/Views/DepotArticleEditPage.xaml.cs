@@ -57,6 +57,12 @@ public partial class DepotArticleEditPage : ContentPage, BarcodeScanningDeviceLi
                 App.bay = bayResult.Name;
             }
 
+            if (App.bay == null)
+            {
+                await DisplayAlert("Alert", "Please scan the bay barcode", "OK");
+                activityIndicator.IsRunning = false;
+                return;
+            }
             string showMsg = $"Do you want to move the item to {App.bay}";
             bool result = await DisplayAlert("Alert", showMsg, "Yes", "No");
             if (!result)
