@@ -35,10 +35,15 @@ public class DeviceService
     {
         // Matches paired devices by display name, so the first is used when several share a name.
         var device = bluetoothAdapter?.BondedDevices.Where(bd => bd?.Name == deviceName).FirstOrDefault();
+        if (device == null)
+        {
+            throw new ArgumentException("No paired Bluetooth device named '" + deviceName + "' was found.", nameof(deviceName));
+        }
 
+        BluetoothSocket socket = null;
         try
         {
-            var socket = device?.CreateRfcommSocketToServiceRecord(UUID.FromString("00001101-0000-1000-8000-00805f9b34fb"));
+            socket = device.CreateRfcommSocketToServiceRecord(UUID.FromString("00001101-0000-1000-8000-00805f9b34fb"));
             // the '000...' is an uuid for printers. Links to 0x1101. Serial Port Serivce
 
             socket?.Connect();
@@ -46,12 +51,15 @@ public class DeviceService
             // The printer receives exactly these UTF-8 bytes, with no command translation.
             var bytes = System.Text.Encoding.UTF8.GetBytes(text);
 
-            await socket?.OutputStream?.WriteAsync(bytes, 0, bytes.Length);
-            socket.Close();
+            await socket.OutputStream.WriteAsync(bytes, 0, bytes.Length);
         }
         catch (Exception ex)
         {
             throw ex;
+        }
+        finally
+        {
+            socket?.Close();
         }
 
     }
