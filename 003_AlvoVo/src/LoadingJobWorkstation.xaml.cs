@@ -70,6 +70,19 @@ public partial class LoadingJobWorkstation : ContentPage, BarcodeScanningDeviceL
             // The receiver is registered each time the page appears, not only once in the
             // constructor, so Urovo scans resume after returning from another page.
             scannerManager?.RegisterBroadcastReceiver("android.intent.ACTION_DECODE_DATA");
+            if (scannerManager != null)
+            {
+                scannerManager.BroadcastReceived -= OnBroadcastReceived;
+                scannerManager.BroadcastReceived += OnBroadcastReceived;
+            }
+        }
+    }
+    protected override void OnDisappearing()
+    {
+        base.OnDisappearing();
+        if (scannerManager != null)
+        {
+            scannerManager.BroadcastReceived -= OnBroadcastReceived;
         }
     }
     /// <summary>
@@ -106,12 +119,11 @@ public partial class LoadingJobWorkstation : ContentPage, BarcodeScanningDeviceL
                 try
                 {
                     var registration = await new V6Api().GetRego(App._manifestInfo.fleetNo);
-                    // On a missing rego the method returns here, so the job data and counters are
-                    // not loaded for this page.
+                    // On a missing rego the user is alerted and the job data and counters are
+                    // still loaded for this page.
                     if(registration.Rego == null)
                     {
                         await DisplayAlert("Alert", "Rego is not associated to the vehicle", "OK");
-                        return;
                     }
                     App.Rego = registration.Rego;
                 }

@@ -76,8 +76,6 @@ public partial class LoadingManifestEditPage : ContentPage, BarcodeScanningDevic
                 if (rego.Rego == null)
                 {
                     await DisplayAlert("Alert", "Rego is not associated to the vehicle", "OK");
-                    // Returning here skips loading the job data, equipment and counts.
-                    return;
                 }
                 App.Rego = rego.Rego;
                 rego_no.Text = (App.Rego);
