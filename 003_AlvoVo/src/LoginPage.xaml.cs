@@ -194,9 +194,9 @@ public partial class LoginPage : ContentPage
                 }
                 // For Log Table
                 var uuid = DeviceService.GetDeviceId();
-                // The timestamp is UTC in a 12-hour format with no AM/PM marker. For example,
-                // 13:05 and 01:05 both give "01:05:00".
-                var logTable = new LogTable(DeviceInfo.Current.Model, DeviceInfo.Current.Manufacturer, DeviceInfo.Current.Name, DeviceInfo.Current.VersionString, DeviceInfo.Current.Platform.ToString(), uuid, AppInfo.VersionString, DateTime.UtcNow.ToString("MM/dd/yyyy hh:mm:ss"), App.UserId, App.depotCode, App.Authtoken);
+                // The timestamp is UTC in a 24-hour format. For example,
+                // 13:05 gives "13:05:00" and 01:05 gives "01:05:00".
+                var logTable = new LogTable(DeviceInfo.Current.Model, DeviceInfo.Current.Manufacturer, DeviceInfo.Current.Name, DeviceInfo.Current.VersionString, DeviceInfo.Current.Platform.ToString(), uuid, AppInfo.VersionString, DateTime.UtcNow.ToString("MM/dd/yyyy HH:mm:ss"), App.UserId, App.depotCode, App.Authtoken);
                 var addToLog = await api.AddToLogTable(logTable);
 
                 //To Update LastLogin parameter from login issue

@@ -190,9 +190,8 @@ namespace AlvoVo.Views
                         SecureStorage.Default.Remove("Password");
                     }
                     var id = App.DeviceId;
-                    // The timestamp is UTC with a 12-hour "hh" and no AM/PM marker, so morning and
-                    // evening times look the same.
-                    await V7Api.AddToLogTable(new LogTable(DeviceInfo.Current.Model, DeviceInfo.Current.Manufacturer, DeviceInfo.Current.Name, DeviceInfo.Current.VersionString, DeviceInfo.Current.Platform.ToString(), id, AppInfo.VersionString, DateTime.UtcNow.ToString("MM/dd/yyyy hh:mm:ss"), App.UserId, App.depotCode, App.Authtoken));
+                    // The timestamp is UTC in a 24-hour format.
+                    await V7Api.AddToLogTable(new LogTable(DeviceInfo.Current.Model, DeviceInfo.Current.Manufacturer, DeviceInfo.Current.Name, DeviceInfo.Current.VersionString, DeviceInfo.Current.Platform.ToString(), id, AppInfo.VersionString, DateTime.UtcNow.ToString("MM/dd/yyyy HH:mm:ss"), App.UserId, App.depotCode, App.Authtoken));
                     new Igxxusere(App.UserId, password.Text, 1);
                     logIn.IsEnabled = true;
 
