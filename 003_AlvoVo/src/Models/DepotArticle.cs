@@ -114,7 +114,7 @@ namespace AlvoVo.Models
             Articleid = articleid;
             // The receipt time is taken from the UTC clock at construction, formatted as
             // month/day/year with seconds.
-            RecievedTimeStr=DateTime.UtcNow.ToString("MM/dd/yyyy hh:mm:ss"); 
+            RecievedTimeStr=DateTime.UtcNow.ToString("MM/dd/yyyy HH:mm:ss"); 
             RecievedBy = recievedBy;
             Bay = bay;
         }
