@@ -24,8 +24,8 @@ namespace AlvoVo.Models
             this.UserId = userId;
             this.Type = type;
             this.Status = status;
-            this.StartTimeStr = DateTime.UtcNow.ToString("MM/dd/yyyy hh:mm:ss");
-            this.EndTimeStr = DateTime.UtcNow.ToString("MM/dd/yyyy hh:mm:ss");
+            this.StartTimeStr = DateTime.UtcNow.ToString("MM/dd/yyyy HH:mm:ss");
+            this.EndTimeStr = DateTime.UtcNow.ToString("MM/dd/yyyy HH:mm:ss");
             this.Scope = scope;
         }
         /// <summary>
@@ -39,8 +39,8 @@ namespace AlvoVo.Models
             this.UserId = userId;
             this.Type = type;
             this.Status = status;
-            this.StartTimeStr = DateTime.UtcNow.ToString("MM/dd/yyyy hh:mm:ss");
-            this.EndTimeStr = DateTime.UtcNow.ToString("MM/dd/yyyy hh:mm:ss");
+            this.StartTimeStr = DateTime.UtcNow.ToString("MM/dd/yyyy HH:mm:ss");
+            this.EndTimeStr = DateTime.UtcNow.ToString("MM/dd/yyyy HH:mm:ss");
             this.Scope = scope;
         }
 
