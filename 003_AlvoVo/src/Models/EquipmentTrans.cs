@@ -46,12 +46,11 @@ namespace AlvoVo.Models
             EquipmentCode = equipmentCode;
             EquipmentName=equipmentName;
             QuantityLoaded = quantityLoaded;
-            // Both times are taken from the device's local clock at construction, while the other
-            // records here use UTC.
-            DateTimeLoadedStr=DateTime.Now.ToString("MM/dd/yyyy hh:mm:ss");
+            // Both times are taken from the UTC clock at construction, like the other records here.
+            DateTimeLoadedStr=DateTime.UtcNow.ToString("MM/dd/yyyy HH:mm:ss");
             LoadedByUser = loadedByUser;
             QuantityUnloaded = quantityUnloaded;
-            DateTimeUnloadedStr=DateTime.Now.ToString("MM/dd/yyyy hh:mm:ss");
+            DateTimeUnloadedStr=DateTime.UtcNow.ToString("MM/dd/yyyy HH:mm:ss");
             UnloadedByUser = unloadedByUser;
         }
     }
