@@ -36,9 +36,9 @@ namespace AlvoVo.Models
             Warehouse = warehouse;
             Description = description;
             Userid = userid;
-            // The time comes from the UTC clock at construction, in a 12-hour format with no AM/PM
-            // marker. Timezone is stored exactly as the caller passes it.
-            Datetime = DateTime.UtcNow.ToString("MM/dd/yyyy hh:mm:ss");
+            // The time comes from the UTC clock at construction, in a 24-hour format.
+            // Timezone is stored exactly as the caller passes it.
+            Datetime = DateTime.UtcNow.ToString("MM/dd/yyyy HH:mm:ss");
             Timezone = timezone;
         }
     }
