@@ -37,22 +37,22 @@ namespace AlvoVo.Models
 
         public Jobtrackings() { }
         /// <summary>
-        /// Job and item ids, both values and the coordinates are always stored as 0 here, whatever
-        /// is passed. The address fields are copied from location, which must not be null.
+        /// Job and item ids, both values and the coordinates are stored as passed.
+        /// The address fields are copied from location, which must not be null.
         /// </summary>
         public Jobtrackings(int? jobid, int? itemid, string eventtype, string user, decimal? value1, decimal? value2, string content, string comment, string jobref, decimal? latitude, decimal? longtitude, byte[]? image, string? signer, string? timezone, Oxvdepor location)
         {
-            Jobid = 0;
-            Itemid = 0;
+            Jobid = jobid;
+            Itemid = itemid;
             Eventtype = eventtype;
             User = user;
-            Value1 = 0;
-            Value2 = 0;
+            Value1 = value1;
+            Value2 = value2;
             Content = content;
             Comment = comment;
             Jobref = jobref;
-            Latitude = 0;
-            Longtitude = 0;
+            Latitude = latitude;
+            Longtitude = longtitude;
             Image = image;
             Signer = signer;
             Timezone = timezone;
@@ -62,9 +62,9 @@ namespace AlvoVo.Models
             Postcode = location.Postcode;
             Country = location.Country;
             // All three times are the same UTC moment at construction, formatted to seconds.
-            EventdateStr=DateTime.UtcNow.ToString("MM/dd/yyyy hh:mm:ss");
-            ServertimeStr=DateTime.UtcNow.ToString("MM/dd/yyyy hh:mm:ss");
-            StarttimeStr=DateTime.UtcNow.ToString("MM/dd/yyyy hh:mm:ss");
+            EventdateStr=DateTime.UtcNow.ToString("MM/dd/yyyy HH:mm:ss");
+            ServertimeStr=DateTime.UtcNow.ToString("MM/dd/yyyy HH:mm:ss");
+            StarttimeStr=DateTime.UtcNow.ToString("MM/dd/yyyy HH:mm:ss");
 
         }
     }
