@@ -223,8 +223,8 @@ namespace AlvoVo.Models
             {
                 // We have found he article, let's update our own records
                 article.isScanned = true;
-                // Uses local time, while the other models stamp UTC.
-                article.scannedAtTime = DateTime.Now.ToString("MM/dd/yyyy hh:mm:ss");
+                // Stamps UTC in 24-hour form, like the other models.
+                article.scannedAtTime = DateTime.UtcNow.ToString("MM/dd/yyyy HH:mm:ss");
                 article.scannedByUsername = scannedBy;
                 article.bay = bay;
                 return true;
