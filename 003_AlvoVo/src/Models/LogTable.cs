@@ -67,7 +67,7 @@ namespace AlvoVo.Models
             Userid = userid;
             DepotCode = depotCode;
             Session = session;
-            LogoutTimeStr = DateTime.UtcNow.ToString("MM/dd/yyyy hh:mm:ss");
+            LogoutTimeStr = DateTime.UtcNow.ToString("MM/dd/yyyy HH:mm:ss");
         }
 
         public LogTable()
