@@ -123,8 +123,8 @@ public class MissingArticle
         FoundUser = foundUser;
         FoundComment = foundComment;
         FoundNextAction = foundNextAction;
-        MissingTimeStr = DateTime.UtcNow.ToString("MM/dd/yyyy hh:mm:ss");
-        FoundTimeStr = DateTime.UtcNow.ToString("MM/dd/yyyy hh:mm:ss");
+        MissingTimeStr = DateTime.UtcNow.ToString("MM/dd/yyyy HH:mm:ss");
+        FoundTimeStr = DateTime.UtcNow.ToString("MM/dd/yyyy HH:mm:ss");
     }
 
     public MissingArticle()
