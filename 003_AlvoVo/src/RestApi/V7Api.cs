@@ -928,8 +928,15 @@ namespace AlvoVo.RestApi
         public static async Task<HttpResponseMessage> GetImage(int id)
         {
             var apiEndpoint = string.Format("Photos/GetImage/{0}",id);
-            var json = await Get(apiEndpoint);
-            return JsonConvert.DeserializeObject<HttpResponseMessage>(json);
+            if (!Tools.hasInternetAccess())
+            {
+                throw new Exception("No internet access");
+            }
+            var client = new HttpClient();
+            var response = await client.GetAsync(@apiUrl + apiEndpoint + "?AuthToken=" + App.Authtoken);
+            if (!response.IsSuccessStatusCode)
+                await readResponseMessageOrException(response);
+            return response;
         }
 
         internal static async Task<string> Get(string apiEndpoint)
