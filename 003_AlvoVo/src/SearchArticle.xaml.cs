@@ -92,6 +92,10 @@ namespace AlvoVo
                 // A null result means no such parcel, so the stage lookup is skipped.
                 if (art == null)
                 {
+                    foundArticle.IsEnabled = false;
+                    foundArticle.Background = Colors.White;
+                    missing.IsEnabled = false;
+                    missing.Background = Colors.White;
                     await DisplayAlert("Alert", "Does not exist", "OK");
                     activityIndicator.IsRunning = false;
 
