@@ -80,6 +80,7 @@ public partial class Signature : ContentPage
                 {
 
                     await DisplayAlert("Error", "Something went wrong with the server. Please try again later", "OK");
+                    activityIndicator.IsRunning = false;
                     return;
                 }
 
@@ -101,6 +102,7 @@ public partial class Signature : ContentPage
                 catch (Exception ex)
                 {
                     await DisplayAlert("Error", "Something went wrong with the server. Please try again later", "OK");
+                    activityIndicator.IsRunning = false;
                     return;
                 }
             }
