@@ -37,7 +37,7 @@ public partial class StockTake3 : ContentPage
             {
                 // Equipment codes are matched against the stock-take article id as strings.
                 var equipment = App._equipments.FirstOrDefault(x => x.Code.ToString().Equals(item.ArticleId));
-                item.eqName = equipment.Name;
+                item.eqName = equipment?.Name;
             }
 
             this.EquipmentListView.ItemsSource = App._stockTakeEquipment;
