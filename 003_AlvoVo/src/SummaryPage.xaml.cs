@@ -247,8 +247,8 @@ public partial class SummaryPage : ContentPage
                         var status = new ManifestInfo(2, null, App._manifestInfo.manNo);
                         var mnfsummry = new V6Api().AddManifestSummary(summary);
                         var sumry = new V6Api().Summary(summary2);
-                        var stus = new V6Api().Status(status);
-                        await Task.WhenAll(mnfsummry, sumry, stus);
+                        await Task.WhenAll(mnfsummry, sumry);
+                        await new V6Api().Status(status);
                         await DisplayAlert("", "Successfuly saved the transactions", "OK");
                         foreach (var consignment in App._loadingOrUnloadingJob.consignments)
                         {

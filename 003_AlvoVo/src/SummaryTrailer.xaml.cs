@@ -216,15 +216,15 @@ public partial class SummaryTrailer : ContentPage
                     ManifestInfo minfo = new ManifestInfo(2, null, App._manifestInfo.manNo);
 
 
-                    // All three requests start here and run at the same time. None of them waits
-                    // for another.
+                    // The two summaries start here and run at the same time; the status request
+                    // starts only after both have finished.
                     var t1 = new V6Api().Summary(lT);
                     var t2 = new V6Api().AddManifestSummary(man);
-                var t3 = new V6Api().Status(minfo);
 
                 // WhenAll faults if any request fails, and the alert below then reports a server
                 // error. Requests that already finished are not undone in this method.
-                await Task.WhenAll( t1, t2, t3);
+                await Task.WhenAll( t1, t2);
+                await new V6Api().Status(minfo);
 
                 await DisplayAlert("", "Successfuly saved the transactions", "OK");
                 // A new Dashboard is pushed onto the existing navigation stack. Nothing is popped

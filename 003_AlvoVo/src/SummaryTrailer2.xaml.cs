@@ -249,15 +249,25 @@ public partial class SummaryTrailer2 : ContentPage
                 (weight5 + weight6), volume1, volume2, volume3, App.UserName);
             ManifestInfo statusInfo = new ManifestInfo(2, null, App._manifestInfo.manNo);
 
-            // All three requests start before any is awaited, so they run concurrently and finish
-            // in no fixed order.
+            // The summary and transaction requests start together and finish in no fixed order.
+            // The status request starts only after both have reported success.
             Task<bool> response1 = new V6Api().Summary(oxccactd);
             Task<bool> response2 = new V6Api().AddManifestSummary(manifestsummary);
-            Task<bool> response3 = new V6Api().Status(statusInfo);
 
-            // Awaiting all three calls rethrows if any one of them throws. The bool results are
-            // not read, so the success message depends only on none of the calls throwing.
-            await Task.WhenAll(response1, response2, response3);
+            // Awaiting rethrows if any call throws. A false result from any call also stops here
+            // without the success message.
+            bool[] results = await Task.WhenAll(response1, response2);
+            if (!results.All(x => x))
+            {
+                await DisplayAlert("Error", "Something went wrong with the server. Please try again later", "OK");
+                return;
+            }
+            Task<bool> response3 = new V6Api().Status(statusInfo);
+            if (!await response3)
+            {
+                await DisplayAlert("Error", "Something went wrong with the server. Please try again later", "OK");
+                return;
+            }
 
             await DisplayAlert("", "Successfuly saved the transactions", "OK");
             await Navigation.PushAsync(new Dashboard());

@@ -180,13 +180,13 @@ public partial class LoadingSummary2TrailerPage
             );
             var manifest_info = new ManifestInfo(2, null, App._manifestInfo.manNo);
 
-            // The three posts run at the same time. If any of them fails, the error is shown and
-            // navigation is skipped, but the other posts may already have been applied.
+            // The two summaries are posted at the same time and the status only after both. If
+            // any of them fails, the error is shown and navigation is skipped.
             var completed = await Task.WhenAll(
                 V7Api.Summary(oxccactd),
-                V7Api.AddManifestSummary(manifest_summary),
-                V7Api.Status(manifest_info)
+                V7Api.AddManifestSummary(manifest_summary)
             );
+            await V7Api.Status(manifest_info);
 
             await DisplayAlert("", "Successfuly saved the transactions", "OK");
             // Pushes the dashboard onto the stack rather than popping back to it.

@@ -168,12 +168,12 @@ namespace AlvoVo.Views
                 Manifestsummary summary = new Manifestsummary(App._manifestInfo.manNo, "Loaded", App._manifestInfo.fromDepot, App._manifestInfo.toDepot, trail1.TrailerNo, trail2.TrailerNo, trail3.TrailerNo,
                     articlesTrailer1.Count() + articlesTrailer2.Count() + articlesTrailer3.Count(), total1 + total2 + total3, weight1 + weight3, weight2 + weight4, weight5 + weight6, volume1, volume2, volume3, App.UserName);
                 ManifestInfo status = new ManifestInfo(2, null, App._manifestInfo.manNo);
-                // The three saves run concurrently. If one fails, WhenAll throws and the error is
-                // shown, but the others may already have been saved.
+                // The two summaries run concurrently; the status is saved only after both. If one
+                // fails, WhenAll throws and the error is shown.
                 var _task1 = V7Api.Summary(oxccactd);
                 var _task2 = V7Api.AddManifestSummary(summary);
-                var _task3 = V7Api.Status(status);
-                await Task.WhenAll(_task1, _task2, _task3);
+                await Task.WhenAll(_task1, _task2);
+                await V7Api.Status(status);
                 // The success message and the navigation happen only after all three saves have
                 // completed.
                 await DisplayAlert("", "Successfuly saved the transactions", "OK");

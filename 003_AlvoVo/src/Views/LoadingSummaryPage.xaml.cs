@@ -204,12 +204,12 @@ public partial class LoadingSummaryPage : ContentPage
                     );
                 var summ = new Oxccactd(App._loadingOrUnloadingJob, App.UserName);
                 var status = new ManifestInfo(2, null, App._manifestInfo.manNo);
-                // The three posts run at the same time. If one fails, WhenAll throws and the error
-                // is shown, though the others may already have saved.
+                // The two summaries run at the same time; the status is posted only after both
+                // have saved. If one fails, WhenAll throws and the error is shown.
                 var a = V7Api.AddManifestSummary(man);
                 var b = V7Api.Summary(summ);
-                var c = V7Api.Status(status);
-                await Task.WhenAll(a, b, c);
+                await Task.WhenAll(a, b);
+                await V7Api.Status(status);
                 await DisplayAlert("", "Successfuly saved the transactions", "OK");
                 // Per-consignment records are posted one by one, after the success alert has
                 // already been shown.

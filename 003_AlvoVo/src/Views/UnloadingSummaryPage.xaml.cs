@@ -60,8 +60,8 @@ public partial class UnloadingSummaryPage : ContentPage
             var status = new ManifestInfo(null, 2, App._manifestInfoUnload.manNo);
             var a = V7Api.AddManifestSummary(man);
             var b = V7Api.Summary(summ);
-            var c = V7Api.Status(status);
-            await Task.WhenAll(a, b, c);
+            await Task.WhenAll(a, b);
+            await V7Api.Status(status);
             foreach (var cons in App._UnloadingJob.consignments)
             {
                 if (cons.articlesScannedCount > 0)
