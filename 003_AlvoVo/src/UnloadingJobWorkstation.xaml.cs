@@ -112,7 +112,7 @@ namespace AlvoVo
                     }
                     // Equipment codes are matched as strings against the catalogue codes.
                     Equipment e = App._equipments.FirstOrDefault(x => x.Code.ToString().Equals(eq.EquipmentCode));
-                    eq.EquipmentName = e.Name;
+                    eq.EquipmentName = e?.Name;
                 }
 
                 try
@@ -352,8 +352,8 @@ namespace AlvoVo
             if (article == null)
             {
                 // An item not on the unloading job but present in the loaded list skips the
-                // no-manifest branch and goes straight to the duplicate check with articleCon as
-                // left by an earlier scan.
+                // no-manifest branch and goes straight to the duplicate check with no consignment.
+                articleCon = null;
                 var tracking = App._loadedArticlesListUnload.FirstOrDefault(x => x.ScanId.Equals(barcode));
                 if (tracking == null) { 
                     //If null means article with no manifest
@@ -419,8 +419,8 @@ namespace AlvoVo
                         // If the job has no consignment with the found item's job id, a
                         // stand-alone consignment is built from its job reference and id so the
                         // tracking records still carry one.
-                        Consignment consignment = App._UnloadingJob.consignments.FirstOrDefault(x => x.consignmentId == articleCon.Jobid);
-                        if(consignment == null)
+                        Consignment consignment = App._UnloadingJob.consignments.FirstOrDefault(x => x.consignmentId == articleCon?.Jobid);
+                        if(consignment == null && articleCon != null)
                         {
                             consignment = new Consignment();
                             consignment.refNumber = articleCon.Jobref;
