@@ -175,7 +175,7 @@ namespace AlvoVo.Utils
         /// <returns></returns>
         public static DateTime setMonth(DateTime today, int month)
         {
-            int du = month + 1 - today.Month;
+            int du = month - today.Month;
             if (du == 0) return today;
             return today.AddMonths(du);
         }
