@@ -70,8 +70,13 @@ public partial class CustomerIssueAddPage : ContentPage
             {
                 await DisplayAlert("Successful", "Issue created successfully.", "Ok");
             }
-            // The issue list opens whether or not CreateIssue returns true; only the success alert
-            // depends on that result.
+            else
+            {
+                await DisplayAlert("Failed", "Issue could not be created.", "Ok");
+                activityIndicator.IsRunning = false;
+                return;
+            }
+            // The issue list opens only when CreateIssue returns true.
             await Navigation.PushAsync(new CustomerIssuePage());
         }
         catch(Exception error)
