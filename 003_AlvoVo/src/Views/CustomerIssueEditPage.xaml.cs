@@ -64,11 +64,12 @@ public partial class CustomerIssueEditPage : ContentPage
             bool success = await V7Api.UpdateIssue(App._selectedIssue);
             if(success){
                 await DisplayAlert("Successful", "Successfully updated issue.", "Ok");
+                // Runs only when the update reports success; a new list page is pushed on top of
+                // the stack instead of popping back.
+                await Navigation.PushAsync(new CustomerIssuePage());
+            }else{
+                await DisplayAlert("Error", "Failed to update issue.", "Ok");
             }
-            // Runs whether or not the update reports success, so a false result still leaves this
-            // page without any message, and a new list page is pushed on top of the stack instead
-            // of popping back.
-            await Navigation.PushAsync(new CustomerIssuePage());
 
         }catch(Exception e){
             Tools.showErrorInfo(this, e);
