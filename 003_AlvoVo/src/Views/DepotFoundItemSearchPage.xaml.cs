@@ -49,6 +49,7 @@ public partial class DepotFoundItemSearchPage : ContentPage
             }
 
             // The same list instance is rebound after each append.
+            ArticlesListView.ItemsSource = null;
             ArticlesListView.ItemsSource = App._foundItems;
 
             activityIndicator.IsRunning = false;
