@@ -45,9 +45,9 @@ public partial class DepotMissingItemSearchPage : ContentPage
                 }
             }
 
-            // The whole shared list is reassigned as the source, so earlier pages stay visible
+            // A copy of the whole shared list is assigned as the source, so earlier pages stay visible
             // after an append.
-            ArticlesListView.ItemsSource = App._missingItems;
+            ArticlesListView.ItemsSource = new List<MissingArticle>(App._missingItems);
             activityIndicator.IsRunning = false;
         }
         catch (Exception ex)
