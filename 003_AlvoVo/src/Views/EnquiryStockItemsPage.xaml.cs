@@ -74,8 +74,11 @@ public partial class EnquiryStockItemsPage : ContentPage, BarcodeScanningDeviceL
             var art = await V7Api.GetAllArticles(barcode);
             if (art == null)
             {
+                foundArticle.IsEnabled = false;
+                foundArticle.Background = Colors.White;
+                missing.IsEnabled = false;
+                missing.Background = Colors.White;
                 await DisplayAlert("Alert", "Does not exist", "OK");
-                missing.IsEnabled = foundArticle.IsEnabled = false;
                 activityIndicator.IsRunning = false;
                 return;
             }
