@@ -158,7 +158,7 @@ public partial class LoadingArticleAddPage : ContentPage, BarcodeScanningDeviceL
                 if (scanCode != null)
                 {
                     var articleCon = await V7Api.GetArticlesWithNoManifest(scanCode.ScanId);
-                    if (article.eventtype != articleCon.Eventtype)
+                    if (articleCon != null && article.eventtype != articleCon.Eventtype)
                     {
                         string alert = "Please scan" + " " + articleCon.Eventtype + " " + "type" + " " + "of barcode";
                         await DisplayAlert("Alert", alert, "OK");
