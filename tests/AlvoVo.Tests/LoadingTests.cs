@@ -88,6 +88,19 @@ public class LoadingTests
         Assert.Contains("button count_eq: 1", s.Do("tap <"));
     }
 
+    [Fact]
+    public void Removing_equipment_that_is_not_loaded_leaves_the_depot_stock_alone()
+    {
+        using var s = new AppSession();
+        s.Workstation("Loading");
+        s.Do("tap count_eq");
+        s.Do("tap Add");
+        Assert.Contains("0: Pallet | - | 0 | +", s.Do("tap -"));
+        for (int i = 0; i < 5; i++) s.Do("back");
+        s.Do("tap Depot Stock");
+        Assert.Contains("0: Pallet | 20", s.Do("tap Equipment"));
+    }
+
     // Job 6: the summary for one, two and three trailers.
 
     [Fact]

@@ -92,20 +92,21 @@ public partial class LoadingEquipmentQuantityPage : ContentPage, BarcodeScanning
         try
         {
 
+            var btn = sender as Button;
+            // The button stays disabled while the request runs and is enabled again at the end of
+            // the handler.
+            btn.IsEnabled = false;
             // Changes are refused only when loading details already exist for the manifest and the
             // manifest is not being edited; an edited manifest can still be adjusted after
             // submission.
             if ((await V7Api.GetLoadingDetails(App._manifestInfo.manNo)) != null && !App._editManifest)
             {
                 await DisplayAlert("Alert", "Manifest already submitted", "OK");
+                btn.IsEnabled = true;
                 return;
             }
             activityIndicator.IsRunning = true;
 
-            var btn = sender as Button;
-            // The button stays disabled while the request runs and is enabled again at the end of
-            // the handler.
-            btn.IsEnabled = false;
             // Each row's buttons carry that row's DepotEquipment as their binding context.
             var equip = (DepotEquipment)btn.BindingContext;
 
@@ -122,7 +123,7 @@ public partial class LoadingEquipmentQuantityPage : ContentPage, BarcodeScanning
 
                 var eqp = App._equipments.FirstOrDefault(x => x.Code.ToString().Equals(eq.EquipmentCode));
                 eq.EquipmentName = eqp.Name;
-                eq.EquipmentWeight = eqp.Weight;
+                eq.EquipmentWeight = eqp.Weight * eq.QuantityLoaded;
 
 
             }
@@ -177,6 +178,7 @@ public partial class LoadingEquipmentQuantityPage : ContentPage, BarcodeScanning
         }
         catch (Exception ex) {
 
+            if (sender is Button b) b.IsEnabled = true;
             Tools.showErrorInfo(this,ex);
         }
     }
@@ -205,7 +207,7 @@ public partial class LoadingEquipmentQuantityPage : ContentPage, BarcodeScanning
 
                 var eqp = App._equipments.FirstOrDefault(x => x.Code.ToString().Equals(eq.EquipmentCode));
                 eq.EquipmentName = eqp.Name;
-                eq.EquipmentWeight = eqp.Weight;
+                eq.EquipmentWeight = eqp.Weight * eq.QuantityLoaded;
 
 
             }
@@ -216,12 +218,11 @@ public partial class LoadingEquipmentQuantityPage : ContentPage, BarcodeScanning
 
 
 
-            // One unit goes back into depot stock before the loaded record is reduced.
-            await V7Api.AddDepotEquipments(new DepotEquipment("",App.depotCode, null, null, equip.EquipmentCode, 1));
-
-            // With no loaded row for this code, only the depot stock changes.
+            // With no loaded row for this code, nothing changes.
             if (equipmentTrans != null)
             {
+                // One unit goes back into depot stock before the loaded record is reduced.
+                await V7Api.AddDepotEquipments(new DepotEquipment("",App.depotCode, null, null, equip.EquipmentCode, 1));
                 equipmentTrans.QuantityLoaded -= 1;
                 equipmentTrans.EquipmentWeight = equipmentTrans.EquipmentWeight - equipment.Weight;
                 // A row that reaches zero is dropped from the local list, and the screen then
