@@ -21,7 +21,6 @@ public partial class LoadingRoutePage : ContentPage, BarcodeScanningDeviceListen
         if (Microsoft.Maui.Devices.DeviceInfo.Manufacturer.Equals("Urovo"))
         {
             scannerManager = DependencyService.Get<IMAUIScannerManager>();
-            scannerManager.BroadcastReceived += OnBroadcastReceived;
         }
     }
 
@@ -38,6 +37,20 @@ public partial class LoadingRoutePage : ContentPage, BarcodeScanningDeviceListen
             // Registration happens on every appearance, so returning to this page re-enables scan
             // broadcasts.
             scannerManager?.RegisterBroadcastReceiver("android.intent.ACTION_DECODE_DATA");
+            if (scannerManager != null)
+            {
+                scannerManager.BroadcastReceived -= OnBroadcastReceived;
+                scannerManager.BroadcastReceived += OnBroadcastReceived;
+            }
+        }
+    }
+
+    protected override void OnDisappearing()
+    {
+        base.OnDisappearing();
+        if (scannerManager != null)
+        {
+            scannerManager.BroadcastReceived -= OnBroadcastReceived;
         }
     }
 
