@@ -20,8 +20,8 @@ public partial class LoadingSignatureViewPage : ContentPage
             List<Models.Itgfileattach> sign = await V7Api.GetSign(manNo);
             foreach (Models.Itgfileattach s in sign)
             {
-                MemoryStream ms = new MemoryStream(s.File);
-                s.photo = ImageSource.FromStream(() => ms);
+                byte[] file = s.File;
+                s.photo = ImageSource.FromStream(() => new MemoryStream(file));
             }
             // Assigning ItemsSource directly replaces the XAML binding, so rows show whatever
             // photo was set in the loop above.
