@@ -43,7 +43,7 @@ public partial class LoadingSummary2TrailerPage : ContentPage
 		mainGrid.ColumnDefinitions.Add(new ColumnDefinition(GridLength.Star));
 		foreach (var height in new double[] { 25, 45, 20, 45, 20, 15, 15, 15, 4 })
 		{
-			mainGrid.RowDefinitions.Add(new RowDefinition(new GridLength(height, GridUnitType.Absolute)));
+			mainGrid.RowDefinitions.Add(new RowDefinition(new GridLength(height, GridUnitType.Star)));
 		}
 
 		// Route header
@@ -304,9 +304,9 @@ public partial class LoadingSummary2TrailerPage : ContentPage
 		// The caller supplies the page row; columns are 70, 15 and 15 units wide, and the arrow
 		// button always goes in the last one.
 		Grid.SetRow(grid, row);
-		grid.ColumnDefinitions.Add(new ColumnDefinition(new GridLength(70, GridUnitType.Absolute)));
-		grid.ColumnDefinitions.Add(new ColumnDefinition(new GridLength(15, GridUnitType.Absolute)));
-		grid.ColumnDefinitions.Add(new ColumnDefinition(new GridLength(15, GridUnitType.Absolute)));
+		grid.ColumnDefinitions.Add(new ColumnDefinition(new GridLength(70, GridUnitType.Star)));
+		grid.ColumnDefinitions.Add(new ColumnDefinition(new GridLength(15, GridUnitType.Star)));
+		grid.ColumnDefinitions.Add(new ColumnDefinition(new GridLength(15, GridUnitType.Star)));
 		grid.RowDefinitions.Add(new RowDefinition(GridLength.Star));
 		return grid;
 	}

@@ -22,7 +22,7 @@ public partial class LoadingSummary3TrailerPage : ContentPage
         mainGrid.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Star });
         foreach (var height in new double[] { 25, 45, 20, 45, 20, 45, 20, 15, 15, 15, 4 })
         {
-            mainGrid.RowDefinitions.Add(new RowDefinition { Height = new GridLength(height) });
+            mainGrid.RowDefinitions.Add(new RowDefinition { Height = new GridLength(height, GridUnitType.Star) });
         }
 
         // Route header: manifest number, origin, arrow and destination
@@ -306,7 +306,7 @@ public partial class LoadingSummary3TrailerPage : ContentPage
     }
 
     /// <summary>
-    /// Uses fixed column widths of 70, 15 and 15. Column 1 holds the photo count in the images row
+    /// Shares the width 70:15:15. Column 1 holds the photo count in the images row
     /// and stays empty in the signature row. Column 2 holds the arrow button.
     /// </summary>
     private static Grid BuildActionRow(Color panelGray, Thickness margin)
@@ -316,9 +316,9 @@ public partial class LoadingSummary3TrailerPage : ContentPage
             BackgroundColor = panelGray,
             Margin = margin
         };
-        grid.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(70) });
-        grid.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(15) });
-        grid.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(15) });
+        grid.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(70, GridUnitType.Star) });
+        grid.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(15, GridUnitType.Star) });
+        grid.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(15, GridUnitType.Star) });
         grid.RowDefinitions.Add(new RowDefinition { Height = GridLength.Star });
         return grid;
     }
