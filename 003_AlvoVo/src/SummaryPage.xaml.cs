@@ -44,7 +44,7 @@ public partial class SummaryPage : ContentPage
             }
             else
             {
-                progress1.ProgressTo((double)(totalWeight / (decimal?)App._oxvcapae.MaxWeight), 100, Easing.Linear);
+                progress1.ProgressTo((double)((totalWeight / (decimal?)App._oxvcapae.MaxWeight) ?? 0), 100, Easing.Linear);
             }
             if (App._oxvcapae.MaxVolume == 0)
             {

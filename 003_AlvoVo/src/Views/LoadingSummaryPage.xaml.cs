@@ -46,8 +46,8 @@ public partial class LoadingSummaryPage : ContentPage
             else
             {
                 // Fill fraction is the total weight over the vehicle's limit, for example 1800 /
-                // 2400 = 0.75. If either weight is null, the cast gives a null-to-double failure.
-                this.progress1.ProgressTo((double)(totalWeight / App._oxvcapae.MaxWeight), 100, Easing.Linear);
+                // 2400 = 0.75. If either weight is null, the bar is drawn empty.
+                this.progress1.ProgressTo((double)((totalWeight / App._oxvcapae.MaxWeight) ?? 0), 100, Easing.Linear);
             }
 
             if (App._oxvcapae.MaxVolume == 0)
