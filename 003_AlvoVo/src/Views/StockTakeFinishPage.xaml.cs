@@ -109,15 +109,16 @@ namespace AlvoVo.Views
         /// </summary>
         private void backButton(object? sender, EventArgs e)
         {
-            if (_viewModel.stockTakeViewModel.IsStoreOpen)
+            var stockTakeViewModel = _viewModel?.stockTakeViewModel ?? (StockTakeViewModel)BindingContext;
+            if (stockTakeViewModel.IsStoreOpen)
             {
-                _viewModel.stockTakeViewModel.ClearCurrentStockTakeItemsAsync();
-                _viewModel.stockTakeViewModel.ClearCurrentStockTakeItemsAsync();
-                _viewModel.stockTakeViewModel.stockTake.IsComplete = false;
+                stockTakeViewModel.ClearCurrentStockTakeItemsAsync();
+                stockTakeViewModel.ClearCurrentStockTakeItemsAsync();
+                stockTakeViewModel.stockTake.IsComplete = false;
             }
-            _viewModel.IsBusy = false;
+            if (_viewModel != null) _viewModel.IsBusy = false;
             Shell.SetNavBarIsVisible(this, true);
-            Shell.Current.Navigation.PushAsync(new StockTakePage(_viewModel.stockTakeViewModel));
+            Shell.Current.Navigation.PushAsync(new StockTakePage(stockTakeViewModel));
         }
 
         private void OnFinishClicked(object sender, EventArgs e)
