@@ -174,31 +174,39 @@ namespace AlvoVo.Views
                 await DisplayAlert("Alert", "Carrier is not associated to the manifest", "OK");
             else
             {
-                // This query is lazy and only runs when the foreach below enumerates it.
-                var bulkArticlesUnload = App._loadedArticlesListUnload.Where(x => x.ConDocNo == 0);
-
-                // The unloaded list is fetched again before the loop so that items the server
-                // already holds are skipped and not sent twice.
-                App._unloadedArticlesList = await V7Api.GetUnLoadedList(App._manifestInfoUnload.docNo);
-
-                foreach (var bulkArt in bulkArticlesUnload)
+                try
                 {
-                    var unloadedArticleOrNot = App._unloadedArticlesList.Where(x => x.ScanId.Equals(bulkArt.ScanId)).FirstOrDefault();
-                    if (unloadedArticleOrNot == null)
+                    // This query is lazy and only runs when the foreach below enumerates it.
+                    var bulkArticlesUnload = App._loadedArticlesListUnload.Where(x => x.ConDocNo == 0);
+
+                    // The unloaded list is fetched again before the loop so that items the server
+                    // already holds are skipped and not sent twice.
+                    App._unloadedArticlesList = await V7Api.GetUnLoadedList(App._manifestInfoUnload.docNo);
+
+                    foreach (var bulkArt in bulkArticlesUnload)
                     {
-                        var articles = new ArticleTracking(App._UnloadingJob, null, bulkArt.ScanId, App.UserId, App.bay, App.Rego);
-                        var depotArticle = new DepotArticle(App.depotCode, App.Rego, null, App._UnloadingJob, bulkArt.ScanId, App.UserName, App.bay);
+                        var unloadedArticleOrNot = App._unloadedArticlesList.Where(x => x.ScanId.Equals(bulkArt.ScanId)).FirstOrDefault();
+                        if (unloadedArticleOrNot == null)
+                        {
+                            var articles = new ArticleTracking(App._UnloadingJob, null, bulkArt.ScanId, App.UserId, App.bay, App.Rego);
+                            var depotArticle = new DepotArticle(App.depotCode, App.Rego, null, App._UnloadingJob, bulkArt.ScanId, App.UserName, App.bay);
 
-                        var responseConsignment = V7Api.AddArticlesLoaded(articles);
-                        var responseDepotConsignment = V7Api.AddDepotArticlesLoaded(depotArticle);
+                            var responseConsignment = V7Api.AddArticlesLoaded(articles);
+                            var responseDepotConsignment = V7Api.AddDepotArticlesLoaded(depotArticle);
 
-                        await Task.WhenAll(responseConsignment, responseDepotConsignment);
+                            await Task.WhenAll(responseConsignment, responseDepotConsignment);
+                        }
                     }
-                }
 
-                await DisplayAlert("", "Bulk Unloading Successful", "OK");
-                activityIndicator.IsRunning = false;
-                await Navigation.PushAsync(new UnloadingManifestEditPage());
+                    await DisplayAlert("", "Bulk Unloading Successful", "OK");
+                    activityIndicator.IsRunning = false;
+                    await Navigation.PushAsync(new UnloadingManifestEditPage());
+                }
+                catch (Exception ex)
+                {
+                    activityIndicator.IsRunning = false;
+                    Tools.showErrorInfo(this, ex);
+                }
             }
         }
 
