@@ -2,7 +2,7 @@ using System.Text.Json.Nodes;
 
 namespace AlvoVo.Tests;
 
-/// <summary>Jobs 13-14: the depot's counts, items (paged, moved between bays), unregistered,
+/// <summary>The depot's counts, items (paged, moved between bays), unregistered,
 /// missing and found items, consignments and equipment.</summary>
 public class DepotTests
 {

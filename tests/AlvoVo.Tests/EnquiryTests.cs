@@ -1,6 +1,6 @@
 namespace AlvoVo.Tests;
 
-/// <summary>Jobs 11-12: enquiry by consignment or article, and a stock item's status with its
+/// <summary>Enquiry by consignment or article, and a stock item's status with its
 /// missing and found marks.</summary>
 public class EnquiryTests
 {

@@ -1,6 +1,6 @@
 namespace AlvoVo.Tests;
 
-/// <summary>Jobs 4-7: loading the seed manifest M1001 (C5001: A5001-1 12.5 kg, A5001-2 8 kg; C5002: A5002-1 20 kg;
+/// <summary>Loading the seed manifest M1001 (C5001: A5001-1 12.5 kg, A5001-2 8 kg; C5002: A5002-1 20 kg;
 /// vehicle TRK100, trailers TRL201, TRL202) at depot SYD, from the route to the submitted manifest's details.</summary>
 public class LoadingTests
 {
@@ -12,7 +12,7 @@ public class LoadingTests
         return s.Do("tap Finish");
     }
 
-    // Job 4: route or manifest code -> manifest list -> workstation.
+    // Route or manifest code -> manifest list -> workstation.
 
     [Fact]
     public void A_scanned_manifest_code_lists_the_manifest_and_opens_its_workstation()
@@ -58,7 +58,7 @@ public class LoadingTests
         Assert.Contains("list UnArticlesLoadedListView: 1 rows\n    0: U9001", s.Do("tap count"));
     }
 
-    // Job 5: articles list and add, equipment.
+    // Articles list and add, equipment.
 
     [Fact]
     public void An_article_typed_on_the_add_page_is_loaded_and_listed()
@@ -101,7 +101,7 @@ public class LoadingTests
         Assert.Contains("0: Pallet | 20", s.Do("tap Equipment"));
     }
 
-    // Job 6: the summary for one, two and three trailers.
+    // The summary for one, two and three trailers.
 
     [Fact]
     public void The_one_trailer_summary_shows_the_load_against_the_vehicles_capacity()
@@ -135,7 +135,7 @@ public class LoadingTests
         Assert.Contains("Total Weight: 20.0/10000 kg", screen);
     }
 
-    // Job 6: photos, signature, print, submit.
+    // Photos, signature, print, submit.
 
     [Fact]
     public void A_photo_taken_from_the_two_trailer_summary_is_stored_and_returns_there()
@@ -204,7 +204,7 @@ public class LoadingTests
         Assert.Equal("LoadingManifestDetailsPage", PageOf(s.Do("select VehiclesListView 0")));
     }
 
-    // Job 7: a submitted manifest's details.
+    // A submitted manifest's details.
 
     [Fact]
     public void A_submitted_manifest_shows_its_articles_equipment_photo_signature_and_trailers()

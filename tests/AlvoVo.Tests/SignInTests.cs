@@ -2,7 +2,7 @@ using System.Text.RegularExpressions;
 
 namespace AlvoVo.Tests;
 
-/// <summary>Jobs 1-3: log in, forgot password, log out and the idle timeout.</summary>
+/// <summary>Log in, forgot password, log out and the idle timeout.</summary>
 public class SignInTests
 {
     // Leaves the device untouched past the idle timeout, then looks at the screen.

@@ -1,6 +1,6 @@
 namespace AlvoVo.Tests;
 
-/// <summary>Jobs 8-10: unloading the loaded seed manifest M2001 (C6001: A6001-1, A6001-2; C6002: A6002-1;
+/// <summary>Unloading the loaded seed manifest M2001 (C6001: A6001-1, A6001-2; C6002: A6002-1;
 /// the unregistered U9002; pallets 0/3 and trays 0/4) at depot SYD.</summary>
 public class UnloadingTests
 {
