@@ -1,5 +1,5 @@
 // Stand-in for the TalvaVel handheld's barcode reader service, which the app binds at start-up
-// (001 binds its interface). It decodes the barcode in front of the reader when the trigger is
+// (ComTalvavelBarcodebase binds its interface). It decodes the barcode in front of the reader when the trigger is
 // pressed, by hand or by SetSoftwareTriggerBool(true), and calls the app's reader callback while
 // callbacks are on. Members the app does not use answer their type's default (0 = OK).
 using System.Reflection;

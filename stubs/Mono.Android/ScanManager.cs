@@ -1,5 +1,5 @@
 // Stand-in for the Urovo handheld's scan engine (android.device.ScanManager in Urovo's platform
-// SDK, which 002 does not bind): while open (it is open when the handheld starts) it decodes the
+// SDK, which AndroidDevice does not bind): while open (it is open when the handheld starts) it decodes the
 // barcode in front of it when the app starts a decode or the user presses the hardware trigger,
 // and sends the result as the scan broadcast ("android.intent.ACTION_DECODE_DATA" with the text
 // in "barcode_string").

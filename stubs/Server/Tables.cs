@@ -1,5 +1,5 @@
 // Stands in for the REST backend's database: the in-memory tables, loaded from seed.json. Property
-// names are the JSON names of the app's models (003_AlvoVo/src/Models); [ServerOnly] ones are never sent.
+// names are the JSON names of the app's models (AlvoVo/src/Models); [ServerOnly] ones are never sent.
 using System.Text.Json;
 using System.Text.Json.Nodes;
 

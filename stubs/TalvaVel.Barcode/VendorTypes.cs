@@ -1,5 +1,5 @@
 // Stand-in for the TalvaVel barcode SDK's classes that IBarcodeReaderServiceInterface names
-// (parameter and result types of its methods); 001 compiles this file with its binding. The
+// (parameter and result types of its methods); ComTalvavelBarcodebase compiles this file with its binding. The
 // binding came without them; none of their members is called, so each is empty.
 namespace Com.Talvavel.Barcode
 {

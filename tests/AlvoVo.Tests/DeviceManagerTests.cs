@@ -3,7 +3,7 @@ using Xunit;
 
 namespace AlvoVo.Tests;
 
-// 002's own binding code (DeviceManager) against the stand-in Urovo device in stubs/Mono.Android.
+// AndroidDevice's own binding code (DeviceManager) against the stand-in Urovo device in stubs/Mono.Android.
 public class DeviceManagerTests
 {
     [Fact]
