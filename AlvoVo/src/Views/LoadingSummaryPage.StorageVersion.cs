@@ -1,5 +1,5 @@
-// The members of LoadingSummaryPage.2 written for another version's StorageService design, kept
-// as the first commit had them; out of the build (AlvoVo.csproj says why).
+// The members that LoadingSummaryPage's layout piece held for another version's StorageService
+// design, kept as the first commit had them; out of the build (AlvoVo.csproj says why).
 using System;
 using Microsoft.Maui.Controls;
 using System.Collections.Generic;

@@ -1,5 +1,5 @@
-// The members of LoadingManifestDetailsPage.2 written for another version's clients, kept as
-// the first commit had them; out of the build (AlvoVo.csproj says why).
+// The members that LoadingManifestDetailsPage's layout piece held for another version's clients,
+// kept as the first commit had them; out of the build (AlvoVo.csproj says why).
 using System.Collections.ObjectModel;
 using AlvoVo.Clients;
 using AlvoVo.Models;
