@@ -244,9 +244,8 @@ namespace AlvoVo
 
                 await api.SubtractDepotEquipments(depotEquipment);
             }
-            catch (Exception exxx)
+            catch (Exception ex)
             {
-                _ = exxx;
                 await DisplayAlert("Error", "Something went wrong with the server. Please try again later", "OK");
                 activityIndicator.IsRunning = false;
                 btn.IsEnabled = true;
@@ -272,9 +271,9 @@ namespace AlvoVo
                     EquipmentTrans equipmentTrans1 = new EquipmentTrans(App.Rego, App._loadingOrUnloadingJob, 1, equip.EquipmentCode.ToString(), equipment.Name, equipmentTrans.QuantityLoaded, null, App.UserName, 0, null, null);
                     await api.EquipmentLoadedQuantityIncrement(equipmentTrans1);
                 }
-                catch (Exception exxx)
+                catch (Exception ex)
                 {
-                    if(exxx.Message == "Session was killed")
+                    if(ex.Message == "Session was killed")
                     {
                         await DisplayAlert("Error", "Session was killed", "OK");
                         activityIndicator.IsRunning = false;
@@ -313,9 +312,9 @@ namespace AlvoVo
                     EquipmentTrans equipmentTrans1 = new EquipmentTrans(App.Rego, App._loadingOrUnloadingJob, 1, equip.EquipmentCode.ToString(), equipment.Name, 1, null, App.UserName, 0, null, null);
                     await api.AddEquipmentsLoaded(equipmentTrans1);
                 }
-                catch (Exception exxx)
+                catch (Exception ex)
                 {
-                    if(exxx.Message == "Session was killed")
+                    if(ex.Message == "Session was killed")
                     {
                         await DisplayAlert("Error", "Session was killed", "OK");
                         activityIndicator.IsRunning = false;
@@ -440,9 +439,9 @@ namespace AlvoVo
                 if (equipmentTrans != null)
                     await api.AddDepotEquipments(depotEquipment);
             }
-            catch(Exception exxxx)
+            catch(Exception ex)
             {
-                if(exxxx.Message == "Session was killed")
+                if(ex.Message == "Session was killed")
                     {
                         await DisplayAlert("Error", "Session was killed", "OK");
                         activityIndicator.IsRunning = false;
@@ -485,9 +484,9 @@ namespace AlvoVo
                     await api.EquipmentLoadedQuantityDecrement(equipmentTrans1);
 
                 }
-                catch (Exception exx)
+                catch (Exception ex)
                 {
-                    if(exx.Message == "Session was killed")
+                    if(ex.Message == "Session was killed")
                     {
                         await DisplayAlert("Error", "Session was killed", "OK");
                         activityIndicator.IsRunning = false;
