@@ -64,9 +64,8 @@ public class DeviceService
 
     }
 
-    public static void disableUserInteraction(bool enable)
+    public static void disableUserInteraction(bool disable)
     {
-        // Despite the parameter name, true stores into the disable flag.
-        MainActivity.disableUserInteraction = enable;
+        MainActivity.disableUserInteraction = disable;
     }
 }

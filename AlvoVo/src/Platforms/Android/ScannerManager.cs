@@ -14,8 +14,8 @@ namespace AlvoVo.Platforms.Android
 
         EventHandler<string> broadcastReceived;
 
-        // Pages subscribe as they are built and never unsubscribe: as with
-        // App.barcodeScanningDeviceListener, the page built last takes the scans.
+        // Pages subscribe as they are built or appear: as with App.barcodeScanningDeviceListener,
+        // the page that subscribed last takes the scans.
         public event EventHandler<string> BroadcastReceived
         {
             add { broadcastReceived = value; }
