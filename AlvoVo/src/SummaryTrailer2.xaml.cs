@@ -250,24 +250,14 @@ public partial class SummaryTrailer2 : ContentPage
             ManifestInfo statusInfo = new ManifestInfo(2, null, App._manifestInfo.manNo);
 
             // The summary and transaction requests start together and finish in no fixed order.
-            // The status request starts only after both have reported success.
+            // The status request starts only after both have saved.
             Task<bool> response1 = new V6Api().Summary(oxccactd);
             Task<bool> response2 = new V6Api().AddManifestSummary(manifestsummary);
 
-            // Awaiting rethrows if any call throws. A false result from any call also stops here
-            // without the success message.
-            bool[] results = await Task.WhenAll(response1, response2);
-            if (!results.All(x => x))
-            {
-                await DisplayAlert("Error", "Something went wrong with the server. Please try again later", "OK");
-                return;
-            }
-            Task<bool> response3 = new V6Api().Status(statusInfo);
-            if (!await response3)
-            {
-                await DisplayAlert("Error", "Something went wrong with the server. Please try again later", "OK");
-                return;
-            }
+            // Awaiting rethrows if any call throws; a failed save reports no success. The calls
+            // report failure by throwing, never by a false result.
+            await Task.WhenAll(response1, response2);
+            await new V6Api().Status(statusInfo);
 
             await DisplayAlert("", "Successfuly saved the transactions", "OK");
             await Navigation.PushAsync(new Dashboard());

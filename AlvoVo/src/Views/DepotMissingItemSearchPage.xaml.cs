@@ -45,9 +45,10 @@ public partial class DepotMissingItemSearchPage : ContentPage
                 }
             }
 
-            // A copy of the whole shared list is assigned as the source, so earlier pages stay visible
-            // after an append.
-            ArticlesListView.ItemsSource = new List<MissingArticle>(App._missingItems);
+            // The whole shared list is rebound as the source, so earlier pages stay visible after an
+            // append; clearing it first makes the ListView show the appended rows.
+            ArticlesListView.ItemsSource = null;
+            ArticlesListView.ItemsSource = App._missingItems;
             activityIndicator.IsRunning = false;
         }
         catch (Exception ex)
