@@ -20,8 +20,8 @@ public partial class Store
         Sessions.ContainsKey(token) && !LogTable.Any(l => l.Session == token && l.KilledBy != null);
 
     internal User? UserOf(string? id) => Users.FirstOrDefault(u => Eq(u.UserId, id) || Eq(u.UserName, id));
-    internal static object? Igx(User? u, bool withOtp = false) =>
-        u == null ? null : new { u.UserId, u.UserName, PassCode = withOtp ? u.Otp : null, u.EmailAddress, u.DepotLastLogin };
+    internal static object? Igx(User? u) =>
+        u == null ? null : new { u.UserId, u.UserName, u.EmailAddress, u.DepotLastLogin };
     internal ManifestInfo? Man(string? manNo) => Manifests.FirstOrDefault(m => Eq(m.manNo, manNo));
     internal Oxcconne? Con(string? refNo) => Consignments.FirstOrDefault(c => Eq(c.RefNo, refNo));
     internal Oxcconne? Con(long? docNo) => Consignments.FirstOrDefault(c => c.DocNo == docNo);
@@ -49,7 +49,7 @@ public partial class Store
         return new { success = true, errorMessage = (string?)null, authDetails = new { username = u.UserName, email = u.EmailAddress, authToken = token, depotCode = u.DepotCode, userid = u.UserId } };
     }
 
-    /// <summary>"Emails" a one-time code by printing it; GetOtp then returns it as PassCode.</summary>
+    /// <summary>"Emails" a one-time code by printing it; updatePwd takes it back with the new password.</summary>
     internal string? SendOtp(string user)
     {
         if (UserOf(user) is not { } u) return null;
@@ -62,6 +62,7 @@ public partial class Store
     {
         var u = UserOf(b.UserId) ?? throw new Fail(400, "Unknown user");
         if (u.Otp == null || string.IsNullOrEmpty(b.PassCode)) throw new Fail(400, "No one-time code was sent");
+        if (b.Otp != u.Otp) throw new Fail(400, "The one-time code is wrong");
         (u.Password, u.Otp) = (b.PassCode, null);
         return true;
     }
@@ -254,7 +255,7 @@ public static class Routes
             return true;
         },
         ["GET Login/SendOtp"] = (s, r) => s.SendOtp(r.S(0)),
-        ["GET Login/GetOtp"] = (s, r) => Store.Igx(s.UserOf(r.S(0)), withOtp: true),
+        ["GET Login/GetOtp"] = (s, r) => Store.Igx(s.UserOf(r.S(0))),
         ["PUT Login/updatePwd"] = (s, r) => s.UpdatePassword(r.B<Igxxusere>()),
         ["GET Login/SearchLogin"] = (s, r) => Store.Igx(s.Users.FirstOrDefault(u => Store.Eq(u.UserName, r.S(0)) && Store.Eq(u.EmailAddress, r.S(1)))),
         ["GET Login/SearchLoginByUsername"] = (s, r) => Store.Igx(s.Users.FirstOrDefault(u => Store.Eq(u.UserName, r.S(0)))),

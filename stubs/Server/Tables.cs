@@ -379,4 +379,5 @@ public class Igxxusere
     public string? PassCode { get; set; }
     public string? EmailAddress { get; set; }
     public int? DepotLastLogin { get; set; }
+    public string? Otp { get; set; }
 }

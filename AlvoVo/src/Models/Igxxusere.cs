@@ -10,6 +10,8 @@ namespace AlvoVo.Models
         public string? PassCode { get; set; }
         public string? EmailAddress { get; set; }
         public int? DepotLastLogin { get; set; }
+        /// <summary>The one-time code a password reset sends with the new password.</summary>
+        public string? Otp { get; set; }
 
         public Igxxusere(string userId, string userName, string passCode, string emailAddress)
         {

@@ -62,18 +62,15 @@ public partial class LoginChangePasswordPage : ContentPage
         {
             try
             {
-                Igxxusere u = await V7Api.GetOtp(userId);
-                if (otp_password.Text.Equals(u.PassCode))
+                if(new_password.Text.Equals(confirmPassword.Text))
                 {
-                    if(new_password.Text.Equals(confirmPassword.Text))
+                    // The server checks the one-time code it sent; the app never receives it.
+                    bool result=await V7Api.updatePwd(new Igxxusere(userId, null, confirmPassword.Text, null) { Otp = otp_password.Text });
+                    if (result==true)
                     {
-                        bool result=await V7Api.updatePwd(new Igxxusere(userId, null, confirmPassword.Text, null));
-                        if (result==true)
-                        {
-                            await DisplayAlert("Success", "Password reset successful. Please login using your new password", "OK");
-                            await Navigation.PushAsync(new LoginPage());
-                            
-                        }
+                        await DisplayAlert("Success", "Password reset successful. Please login using your new password", "OK");
+                        await Navigation.PushAsync(new LoginPage());
+                        
                     }
                 }
             }
