@@ -33,6 +33,8 @@ namespace AlvoVo
 
         async void Logout(object sender, EventArgs args)
         {
+            try
+            {
             // The device log is checked first so a session already ended elsewhere (KilledBy set)
             // skips the logout updates but still returns to the login page.
             LogTable deviceLog = await new V6Api().GetDeviceLog(DeviceService.GetDeviceId(), App.UserId, App.depotCode, App.Authtoken);
@@ -47,6 +49,11 @@ namespace AlvoVo
                 await Task.WhenAll(task1, task2);
             }
             await Navigation.PushAsync(new LoginPage());
+            }
+            catch (Exception ex)
+            {
+                Utils.Tools.showErrorInfo(this, ex);
+            }
         }
 
         async void Loading(object sender, EventArgs args)

@@ -106,5 +106,14 @@ public class SignInTests
         var screen = s.Do("tap Logout");
         Assert.Contains("dialog: alert [Error] Session was killed", screen);
         Assert.Equal("LoginPage", PageOf(screen));
+
+        // The older dashboard, reached from the reset page's back button, does the same.
+        s.Do("tap Forgot Password?");
+        s.Do("tap <");
+        Assert.Equal("Dashboard", PageOf(s.LogIn()));
+        s.LogInElsewhere();
+        screen = s.Do("tap Logout");
+        Assert.Contains("dialog: alert [Error] Session was killed", screen);
+        Assert.Equal("LoginPage", PageOf(screen));
     }
 }
