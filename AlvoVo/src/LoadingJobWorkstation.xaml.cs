@@ -458,10 +458,12 @@ public partial class LoadingJobWorkstation : ContentPage, BarcodeScanningDeviceL
             var trail2 = conNoses.ElementAt(1);
             try
             {
+                // A number CheckTrailer does not know as a trailer (the truck's rego) takes App.Fleet,
+                // as the carrier's weight lookup above does.
                 var registration = await new V6Api().CheckTrailer(trail1.TrailerNo);
-                var fleet1 = registration.FleetNo;
+                var fleet1 = registration?.FleetNo ?? App.Fleet;
                 var registration1 = await new V6Api().CheckTrailer(trail2.TrailerNo);
-                var fleet2 = registration1.FleetNo;
+                var fleet2 = registration1?.FleetNo ?? App.Fleet;
                 App._trailer1capacity = await new V6Api().GetVehicleWeight(fleet1);
                 App._trailer2capacity = await new V6Api().GetVehicleWeight(fleet2);
             }
@@ -495,11 +497,11 @@ public partial class LoadingJobWorkstation : ContentPage, BarcodeScanningDeviceL
         try
         {
             var registration2 = await new V6Api().CheckTrailer(trail2_0.TrailerNo);
-            var fleet2_2 = registration2.FleetNo;
+            var fleet2_2 = registration2?.FleetNo ?? App.Fleet;
             var registration2_1 = await new V6Api().CheckTrailer(trail2_1.TrailerNo);
-            var fleet2_1 = registration2_1.FleetNo;
+            var fleet2_1 = registration2_1?.FleetNo ?? App.Fleet;
             var registration2_2 = await new V6Api().CheckTrailer(trail2_2.TrailerNo);
-            var fleet2_3 = registration2_2.FleetNo;
+            var fleet2_3 = registration2_2?.FleetNo ?? App.Fleet;
             App._trailer1capacity = await new V6Api().GetVehicleWeight(fleet2_2);
             App._trailer2capacity = await new V6Api().GetVehicleWeight(fleet2_1);
             App._trailer3capacity = await new V6Api().GetVehicleWeight(fleet2_3);

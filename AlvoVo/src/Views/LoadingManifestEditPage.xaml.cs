@@ -228,12 +228,14 @@ public partial class LoadingManifestEditPage : ContentPage, BarcodeScanningDevic
             {
                 ArticleTracking trail1 = trailers.ElementAt(0);
                 ArticleTracking trail2 = trailers.ElementAt(1);
+                // A number CheckTrailer does not know as a trailer (the truck's rego) takes App.Fleet,
+                // as the carrier's weight lookup above does.
                 var vehicle1 = await V7Api.CheckTrailer(trail1.TrailerNo);
 
-                var fleet1 = vehicle1.FleetNo;
+                var fleet1 = vehicle1?.FleetNo ?? App.Fleet;
 
                 var vehicle2 = await V7Api.CheckTrailer(trail2.TrailerNo);
-                var fleet2 = vehicle2.FleetNo;
+                var fleet2 = vehicle2?.FleetNo ?? App.Fleet;
 
                 App._trailer1capacity = await V7Api.GetVehicleWeight(fleet1);
                 App._trailer2capacity = await V7Api.GetVehicleWeight(fleet2);
@@ -249,13 +251,13 @@ public partial class LoadingManifestEditPage : ContentPage, BarcodeScanningDevic
                 ArticleTracking trail3 = trailers.ElementAt(2);
 
                 var vehicle1 = await V7Api.CheckTrailer(trail1.TrailerNo);
-                var fleet2 = vehicle1.FleetNo;
+                var fleet2 = vehicle1?.FleetNo ?? App.Fleet;
 
                 var vehicle2 = await V7Api.CheckTrailer(trail2.TrailerNo);
-                var fleet1 = vehicle2.FleetNo;
+                var fleet1 = vehicle2?.FleetNo ?? App.Fleet;
 
                 var vehicle3 = await V7Api.CheckTrailer(trail3.TrailerNo);
-                var fleet3 = vehicle3.FleetNo;
+                var fleet3 = vehicle3?.FleetNo ?? App.Fleet;
 
                 App._trailer1capacity = await V7Api.GetVehicleWeight(fleet2);
                 App._trailer2capacity = await V7Api.GetVehicleWeight(fleet1);
