@@ -73,9 +73,11 @@ public partial class LoadingSummaryPage : ContentPage
     protected override void OnDisappearing()
     {
         base.OnDisappearing();
-        // Leaving the page discards the stored summary, so the next OnAppearing finds null and
-        // leaves the labels holding the last values shown.
-        StorageService.SaveLoadingSummary(null);
+        // Only leaving the page (it is still on top as it goes) discards the stored summary; the
+        // signature, photo and submit pages opened over it still read it, and so does OnAppearing
+        // on the way back.
+        if (Navigation.NavigationStack.LastOrDefault() == this)
+            StorageService.SaveLoadingSummary(null);
     }
 
     /* Event to update Loading Summary Page Data */
@@ -217,9 +219,9 @@ public partial class LoadingSummaryPage : ContentPage
 
         activityIndicator.IsRunning = true;
         var gL = StorageService.GetLoadingSummary();
-        // The scanner opens only when the LU display number is exactly empty; null or any other
-        // value skips it with no message.
-        if (gL.lG_LUDisplayNo == "")
+        // The scanner opens only when a summary is stored and its LU display number is exactly
+        // empty; no summary, null or any other value skips it with no message.
+        if (gL?.lG_LUDisplayNo == "")
         {
             StorageService.SetSignatureRedirectPage(true);
             // The message interpolates lG_LUDisplayNo, which is always empty inside this branch.
@@ -259,8 +261,8 @@ public partial class LoadingSummaryPage : ContentPage
     async void FinalSubmit(object sender, EventArgs e)
     {
 
-        // When no summary is stored, this empty header is passed on with no signature or photo
-        // check.
+        // The header is filled from the stored summary; with none stored there is no signature or
+        // photo to pass the checks, so nothing is submitted.
         var ltGrDetails = new LT_GRHeader();
         var gL = StorageService.GetLoadingSummary();
         if (gL != null)
@@ -286,6 +288,11 @@ public partial class LoadingSummaryPage : ContentPage
                 HandleUniversalToast.PopToast(string.Join("\n", errorList), Colors.Red, Colors.White);
                 return;
             }
+        }
+        else
+        {
+            HandleUniversalToast.PopToast("Signature is required\nPhotos Required", Colors.Red, Colors.White);
+            return;
         }
         await Navigation.PushAsync(new LoadingLADPage(ltGrDetails));
 
