@@ -208,6 +208,8 @@ public partial class AddArticle : ContentPage, BarcodeScanningDeviceListener
 
                         //Add article to the list of loaded articles
                         bool result1 = App._loadingOrUnloadingJob.ArticleScanned(article_barcode, App.UserName, "");
+                        // The article now marked; a failure before it is recorded unmarks it for another try.
+                        art = App._loadingOrUnloadingJob.articles.FirstOrDefault(x => x.scanId == article_barcode || x.scanId2 == article_barcode);
 
                         //Add summary entry to show that the manifest was started
                         Oxccactd con = new Oxccactd(articleCon.Jobid.Value, "C", "LOADED", App.UserName, "Loading Started", articleCon.Jobref);
@@ -230,6 +232,7 @@ public partial class AddArticle : ContentPage, BarcodeScanningDeviceListener
                             }
                             catch (Exception ex)
                             {
+                                if (art != null) art.isScanned = false;
                                 //Return from previous page if the session was killed
                                 if (ex.Message == "Session was killed")
                                 {
@@ -265,6 +268,7 @@ public partial class AddArticle : ContentPage, BarcodeScanningDeviceListener
                     }
                     catch (Exception ex)
                     {
+                        if (art != null) art.isScanned = false;
                         if (ex.Message == "Session was killed")
                         {
                             await DisplayAlert("Error", "Session was killed", "OK");
@@ -427,6 +431,7 @@ public partial class AddArticle : ContentPage, BarcodeScanningDeviceListener
                         }
                         catch (Exception ex)
                         {
+                            if (art != null) art.isScanned = false;
                             //Return from previous page if the session was killed
                             if (ex.Message == "Session was killed")
                             {
@@ -459,6 +464,7 @@ public partial class AddArticle : ContentPage, BarcodeScanningDeviceListener
                         }
                         catch (Exception ex)
                         {
+                            if (art != null) art.isScanned = false;
                             //Return from previous page if the session was killed
                             if (ex.Message == "Session was killed")
                             {

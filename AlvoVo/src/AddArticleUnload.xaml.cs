@@ -130,11 +130,12 @@ public partial class AddArticleUnload : ContentPage, BarcodeScanningDeviceListen
         if (App._UnloadingJob.ArticleScanned(article_barcode, App.UserName, App.bay) == true)
         {
             // The network check runs after the item has already been marked in App._UnloadingJob,
-            // so a missing connection leaves it marked locally.
+            // so a missing connection unmarks it again for the retry.
             var conn = Connectivity.NetworkAccess;
 
             if (conn == NetworkAccess.None)
             {
+                article.isScanned = false;
                 await DisplayAlert("Alert", "No internet Connection", "OK");
                 return;
             }
@@ -155,6 +156,8 @@ public partial class AddArticleUnload : ContentPage, BarcodeScanningDeviceListen
             }
             catch (Exception ex)
             {
+                // Not recorded, so the item can be scanned again.
+                article.isScanned = false;
                 if (ex.Message == "Session was killed")
                 {
                     await DisplayAlert("Error", "Session was killed", "OK");

@@ -566,6 +566,9 @@ public partial class LoadingJobWorkstation : ContentPage, BarcodeScanningDeviceL
     /// </summary>
     public async void validateBarcode(String barcode)
     {
+        // The job article this scan marks; a failure before it is recorded unmarks it again, so
+        // the item can be scanned once more.
+        ConsignmentArticle article = null;
         try
         {
             if (await new V6Api().GetLoadingDetails(App._manifestInfo.manNo) != null && !App._editManifest)
@@ -600,7 +603,7 @@ public partial class LoadingJobWorkstation : ContentPage, BarcodeScanningDeviceL
 
               // An item matches on either of its two scan ids; if scanId or scanId2 is null,
               // Equals throws and the outer catch shows a server error.
-              var article = App._loadingOrUnloadingJob.articles.FirstOrDefault(x => x.scanId.Equals(barcode) || x.scanId2.Equals(barcode));
+              article = App._loadingOrUnloadingJob.articles.FirstOrDefault(x => x.scanId.Equals(barcode) || x.scanId2.Equals(barcode));
             if (article == null)
             {
                 
@@ -638,6 +641,7 @@ public partial class LoadingJobWorkstation : ContentPage, BarcodeScanningDeviceL
                     App._loadingOrUnloadingJob = await new V6Api().GetLoadingJobData(App._manifestInfo.manNo, App._manifestInfo.docNo);
                 
                     var result1 = App._loadingOrUnloadingJob.ArticleScanned(barcode, App.UserName, "");
+                    article = App._loadingOrUnloadingJob.articles.FirstOrDefault(x => x.scanId == barcode || x.scanId2 == barcode);
                     var loadingHistory = new Oxccactd((int)articleCon.Jobid, "C", "LOADED", App.UserName, "Loading Started", articleCon.Jobref);
                     await new V6Api().Summary(loadingHistory);
 
@@ -657,6 +661,7 @@ public partial class LoadingJobWorkstation : ContentPage, BarcodeScanningDeviceL
                         }
                         catch (Exception e)
                         {
+                            if (article != null) article.isScanned = false;
                             if (e.Message == "Session was killed")
                             {
                                 await DisplayAlert("Error", "Session was killed", "OK");
@@ -690,6 +695,7 @@ public partial class LoadingJobWorkstation : ContentPage, BarcodeScanningDeviceL
                         }
                         catch (Exception e)
                         {
+                            if (article != null) article.isScanned = false;
                             if (e.Message == "Session was killed")
                             {
                                 await DisplayAlert("Error", "Session was killed", "OK");
@@ -805,11 +811,12 @@ public partial class LoadingJobWorkstation : ContentPage, BarcodeScanningDeviceL
                 }
             }
             // Marks the item locally before the network check; if the network is then found to be
-            // down, the local mark stays while no server write is made.
+            // down, the mark is taken back as no server write is made.
             var result = App._loadingOrUnloadingJob.ArticleScanned(barcode, App.UserName, "");
 
             if(Connectivity.NetworkAccess == NetworkAccess.None)
             {
+                article.isScanned = false;
                 await DisplayAlert("Alert", "No internet Connection", "OK");
 
                 activityIndicator.IsRunning = false;
@@ -837,6 +844,7 @@ public partial class LoadingJobWorkstation : ContentPage, BarcodeScanningDeviceL
                 }
                 catch (Exception e)
                 {
+                    if (article != null) article.isScanned = false;
                     if (e.Message == "Session was killed")
                     {
                         await DisplayAlert("Error", "Session was killed", "OK");
@@ -871,6 +879,7 @@ public partial class LoadingJobWorkstation : ContentPage, BarcodeScanningDeviceL
                 }
                 catch (Exception e)
                 {
+                    if (article != null) article.isScanned = false;
                     if (e.Message == "Session was killed")
                     {
                         await DisplayAlert("Error", "Session was killed", "OK");
@@ -890,6 +899,7 @@ public partial class LoadingJobWorkstation : ContentPage, BarcodeScanningDeviceL
         }
         catch (Exception e)
         {
+            if (article != null) article.isScanned = false;
             if (e.Message == "Session was killed")
             {
                 await DisplayAlert("Error", "Session was killed", "OK");

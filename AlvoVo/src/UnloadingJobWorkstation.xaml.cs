@@ -495,6 +495,8 @@ namespace AlvoVo
                     }
                     catch (Exception ex)
                     {
+                        // Nothing was recorded, so the item can be scanned again.
+                        article.isScanned = false;
                         if (ex.Message == "Session was killed")
                         {
                             await DisplayAlert("Error", "Session was killed", "OK");
@@ -531,6 +533,8 @@ namespace AlvoVo
                     }
                     catch (Exception ex)
                     {
+                        // Not recorded, so the item can be scanned again.
+                        article.isScanned = false;
                         if (ex.Message == "Session was killed")
                         {
                             await DisplayAlert("Error", "Session was killed", "OK");

@@ -27,6 +27,7 @@ public partial class LoadingArticleAddPage : ContentPage, BarcodeScanningDeviceL
     public async void SubmitArticle(object sender, System.EventArgs e)
     {
         activityIndicator.IsRunning = true; 
+        ConsignmentArticle article = null;
         try
         {
            // A manifest already on the server is only blocked when not in edit mode, so editing
@@ -46,7 +47,7 @@ public partial class LoadingArticleAddPage : ContentPage, BarcodeScanningDeviceL
             }
             // Either scan code on a manifest item counts as a match; a null from this search sends
             // the barcode through the server lookups below.
-            var article = App._loadingOrUnloadingJob.articles.FirstOrDefault(x => x.scanId.Equals(article_barcode) || x.scanId2.Equals(article_barcode));
+            article = App._loadingOrUnloadingJob.articles.FirstOrDefault(x => x.scanId.Equals(article_barcode) || x.scanId2.Equals(article_barcode));
 
             if (article == null)
             {
@@ -73,6 +74,7 @@ public partial class LoadingArticleAddPage : ContentPage, BarcodeScanningDeviceL
                     await V7Api.ManifestConsignments(App._manifestInfo.docNo, articleCon.Jobid.Value);
                     App._loadingOrUnloadingJob = await V7Api.GetLoadingJobData(App._manifestInfo.manNo, App._manifestInfo.docNo);
                     var result1 = App._loadingOrUnloadingJob.ArticleScanned(article_barcode, App.UserName, "");
+                    article = App._loadingOrUnloadingJob.articles.FirstOrDefault(x => x.scanId == article_barcode || x.scanId2 == article_barcode);
                     await V7Api.Summary(new Oxccactd(articleCon.Jobid.Value, "C", "LOADED", App.UserName, "Loading Started", articleCon.Jobref));
                     // A count of exactly 1 means this was the first item loaded on the job, so the
                     // job summary and manifest status are sent only once.
@@ -212,6 +214,8 @@ public partial class LoadingArticleAddPage : ContentPage, BarcodeScanningDeviceL
         }
         catch (Exception ex)
         {
+            // An article marked by this submit but not recorded can be submitted again.
+            if (article != null) article.isScanned = false;
             Tools.showErrorInfo(this, ex);
         }
     }

@@ -314,6 +314,7 @@ public partial class LoadingManifestEditPage : ContentPage, BarcodeScanningDevic
 
     public async void validateBarcode(string barcode)
     {
+        ConsignmentArticle article = null;
         try
         {
             // Submitted manifests refuse new scans unless opened for editing. This check runs
@@ -344,8 +345,6 @@ public partial class LoadingManifestEditPage : ContentPage, BarcodeScanningDevic
                 return;
             }
 
-            ConsignmentArticle article;
-
             // Job items match on either scan id. With no match the lookup falls through to
             // unmanifested consignments, then connote barcodes, then the unknown-item prompt.
             article = App._loadingOrUnloadingJob.articles.FirstOrDefault(x => x.scanId.Equals(barcode) || x.scanId2.Equals(barcode));
@@ -375,6 +374,7 @@ public partial class LoadingManifestEditPage : ContentPage, BarcodeScanningDevic
                     App._loadingOrUnloadingJob = await V7Api.GetLoadingJobData(App._manifestInfo.manNo, App._manifestInfo.docNo);
 
                     bool result1 = App._loadingOrUnloadingJob.ArticleScanned(barcode, App.UserName, "");
+                    article = App._loadingOrUnloadingJob.articles.FirstOrDefault(x => x.scanId == barcode || x.scanId2 == barcode);
 
                     await V7Api.Summary(new Oxccactd((int)articleCon.Jobid, "C", "LOADED", App.UserName, "Loading Started", articleCon.Jobref));
 
@@ -527,6 +527,8 @@ public partial class LoadingManifestEditPage : ContentPage, BarcodeScanningDevic
 
         catch (Exception ex)
         {
+            // An article marked by this scan but not recorded can be scanned again.
+            if (article != null) article.isScanned = false;
             Tools.showErrorInfo(this, ex);
         }
     }

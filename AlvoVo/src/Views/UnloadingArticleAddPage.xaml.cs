@@ -27,6 +27,7 @@ public partial class UnloadingArticleAddPage : ContentPage, BarcodeScanningDevic
 
     public async void SubmitArticle(object sender, EventArgs e)
     {
+        ConsignmentArticle article = null;
         try
         {
             // Each check returns after its alert, so nothing is recorded until the carrier,
@@ -53,7 +54,7 @@ public partial class UnloadingArticleAddPage : ContentPage, BarcodeScanningDevic
 
             // A barcode matches a job item by either scanId or scanId2; no match falls through to
             // the loaded-list path, which records the item without a consignment.
-            var article = App._UnloadingJob.articles.FirstOrDefault(x => x.scanId.Equals(article_barcode) || x.scanId2.Equals(article_barcode));
+            article = App._UnloadingJob.articles.FirstOrDefault(x => x.scanId.Equals(article_barcode) || x.scanId2.Equals(article_barcode));
             if (article == null)
             {
 
@@ -127,6 +128,8 @@ public partial class UnloadingArticleAddPage : ContentPage, BarcodeScanningDevic
         }
         catch (Exception ex)
         {
+            // A job article marked by this submit but not recorded can be submitted again.
+            if (article != null) article.isScanned = false;
             Utils.Tools.showErrorInfo(this, ex);
         }
 

@@ -65,6 +65,8 @@ namespace AlvoVo.Views
 
         async void BulkUnload(object sender, EventArgs e)
         {
+            // The article marked but not yet recorded, unmarked again if recording it fails.
+            ConsignmentArticle unrecorded = null;
             try
             {
                 // A non-null result means unloading details already exist for this manifest, so
@@ -114,6 +116,7 @@ namespace AlvoVo.Views
                             if (bulkArt.isScanned == false)
                             {
                                 bool result = App._UnloadingJob.ArticleScanned(bulkArt.scanId, App.UserName, App.bay);
+                                unrecorded = bulkArt;
                                 // When the scanned count reaches one, this is the first article of
                                 // the job. The "Unloading Started" notes for every consignment and
                                 // the manifest status change are then sent only once per job, not
@@ -146,6 +149,7 @@ namespace AlvoVo.Views
                                     // article starts, so the back-office calls run one article at
                                     // a time.
                                     await Task.WhenAll(responseConsignment, responseDepotConsignment);
+                                    unrecorded = null;
                                 }
                             }
                         }
@@ -160,6 +164,7 @@ namespace AlvoVo.Views
             }
             catch (Exception ex)
             {
+                if (unrecorded != null) unrecorded.isScanned = false;
                 Tools.showErrorInfo(this, ex);
             }
         }

@@ -217,6 +217,7 @@ public partial class UnloadingManifestEditPage : ContentPage, BarcodeScanningDev
     public async void OnBarcodeScan(string barcode)
     {
 
+        ConsignmentArticle article = null;
         try
         {
 
@@ -269,7 +270,7 @@ public partial class UnloadingManifestEditPage : ContentPage, BarcodeScanningDev
 
             // A job article matches on either of its two scan ids; no match means the item is
             // outside this job's article list and goes through the found-item path below.
-            ConsignmentArticle article = App._UnloadingJob.articles.FirstOrDefault(x => x.scanId.Equals(barcode) || x.scanId2.Equals(barcode));
+            article = App._UnloadingJob.articles.FirstOrDefault(x => x.scanId.Equals(barcode) || x.scanId2.Equals(barcode));
 
 
             if (article is null)
@@ -426,6 +427,8 @@ public partial class UnloadingManifestEditPage : ContentPage, BarcodeScanningDev
         }
         catch (Exception e)
         {
+            // A job article marked by this scan but not recorded can be scanned again.
+            if (article != null) article.isScanned = false;
             Tools.showErrorInfo(this, e);
             return;
         }
